@@ -103,20 +103,23 @@ namespace Android.App
         /// <summary>Loads the app's resources and starts its MainLauncher activity on the main thread.</summary>
         public static void Start(Assembly app)
         {
-            OS.Looper.MainLooper.Run(() =>
-            {
-                App = app;
-                BaseDir = Path.GetDirectoryName(app.Location);
-                resource = app.GetTypes().First(t => t.Name == "Resource" && t.GetNestedType("Layout") != null);
-                strings = XElement.Load(Path.Combine(BaseDir, "Resources", "values", "strings.xml")).Elements("string")
-                    .ToDictionary(e => (string)e.Attribute("name"), e => e.Value.Replace("\\'", "'").Replace("\\\"", "\"").Replace("\\n", "\n"));
-                var manifest = XElement.Load(Path.Combine(BaseDir, "Properties", "AndroidManifest.xml"));
-                Package = (string)manifest.Attribute("package");
-                AppLabel = Text((string)manifest.Element("application")?.Attribute(Views.LayoutInflater.Ns + "label"));
-                Application.Context = new Application();
-                var launcher = app.GetTypes().First(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
-                StartActivity(new Intent(Application.Context, launcher));
-            });
+            Load(app);
+            var launcher = app.GetTypes().First(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
+            OS.Looper.MainLooper.Run(() => StartActivity(new Intent(Application.Context, launcher)));
+        }
+
+        /// <summary>Reads the app's strings and manifest and sets Application.Context.</summary>
+        public static void Load(Assembly app)
+        {
+            App = app;
+            BaseDir = Path.GetDirectoryName(app.Location);
+            resource = app.GetTypes().First(t => t.Name == "Resource" && t.GetNestedType("Layout") != null);
+            strings = XElement.Load(Path.Combine(BaseDir, "Resources", "values", "strings.xml")).Elements("string")
+                .ToDictionary(e => (string)e.Attribute("name"), e => e.Value.Replace("\\'", "'").Replace("\\\"", "\"").Replace("\\n", "\n"));
+            var manifest = XElement.Load(Path.Combine(BaseDir, "Properties", "AndroidManifest.xml"));
+            Package = (string)manifest.Attribute("package");
+            AppLabel = Text((string)manifest.Element("application")?.Attribute(Views.LayoutInflater.Ns + "label"));
+            Application.Context = new Application();
         }
 
         /// <summary>Clears the back stack, the dialogs, the log and the app's data, as a new install.</summary>
