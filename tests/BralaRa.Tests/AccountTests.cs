@@ -1,0 +1,117 @@
+using Android.App;
+using Firebase.Auth;
+using Plugin.Connectivity;
+using Xunit;
+
+namespace BralaRa.Tests
+{
+    public class AccountTests
+    {
+        static void Fill(string email, string password, string passwordConfirm)
+        {
+            Phone.Type("emailText", email);
+            Phone.Type("passwordText", password);
+            Phone.Type("passwordConfirmText", passwordConfirm);
+        }
+
+        static void Register(string email, string password) =>
+            FirebaseAuth.GetInstance(null).CreateUserWithEmailAndPassword(email, password);
+
+        [Fact]
+        public void ASignUpSavesThePreferencesAndOpensTheMainScreen()
+        {
+            Phone.Open(typeof(Registration));
+            CrossConnectivity.Current.IsConnected = true;
+            Phone.Tap("textSureRegister");
+            Fill("me@mail.example", "secret1", "secret1");
+            Phone.Tap("btnSignup");
+            Phone.WaitFor(() => Host.Top is MainActivity, "the main screen");
+            Assert.True(Phone.Shown("toast", Resource.String.confirm_reg));
+            var prefs = Phone.Prefs("UserRegistered");
+            Assert.Equal("me@mail.example", prefs.GetString("email", ""));
+            Assert.Equal("secret1", prefs.GetString("password", ""));
+            Assert.Equal("Registrado", prefs.GetString("okky", ""));
+        }
+
+        [Fact]
+        public void TheTermsBoxEnablesSignUpAndEachBadInputGetsItsMessage()
+        {
+            Phone.Open(typeof(Registration));
+            CrossConnectivity.Current.IsConnected = true;
+            Assert.False(Phone.View("btnSignup").Enabled);
+            Phone.Tap("textSureRegister");
+            Assert.True(Phone.View("btnSignup").Enabled);
+            Phone.Tap("textSureRegister");
+            Assert.False(Phone.View("btnSignup").Enabled);
+            Phone.Tap("textSureRegister");
+
+            Fill("me.mail.example", "secret1", "secret1");
+            Phone.Tap("btnSignup");
+            Phone.WaitFor(() => Phone.Shown("snackbar", Resource.String.invalid_email), "the e-mail check");
+            Fill("me@mail.example", "12345", "12345");
+            Phone.Tap("btnSignup");
+            Phone.WaitFor(() => Phone.Shown("snackbar", Resource.String.pass_short), "the password length check");
+            Fill("me@mail.example", "secret1", "secret2");
+            Phone.Tap("btnSignup");
+            Phone.WaitFor(() => Phone.Shown("snackbar", Resource.String.pass_not_match), "the password match check");
+
+            CrossConnectivity.Current.IsConnected = false;
+            Fill("me@mail.example", "secret1", "secret1");
+            Phone.Tap("btnSignup");
+            Phone.WaitFor(() => Phone.Shown("snackbar", Resource.String.Error_no_connection), "the connection check");
+
+            Register("taken@mail.example", "secret1");
+            CrossConnectivity.Current.IsConnected = true;
+            Fill("taken@mail.example", "secret1", "secret1");
+            Phone.Tap("btnSignup");
+            Phone.WaitFor(() => Phone.Shown("toast", Resource.String.error_reg), "the sign-up error");
+            Assert.True(Phone.Shown("snackbar", Resource.String.error_reg));
+            Assert.True(Phone.View("btnSignup").Enabled);
+            Assert.IsType<Registration>(Host.Top);
+            Assert.Equal("", Phone.Prefs("UserRegistered").GetString("okky", ""));
+        }
+
+        [Fact]
+        public void TheTermsAndDisclaimerLinksOpenTheirDialogsAndCloseDismissesThem()
+        {
+            Phone.Open(typeof(Registration));
+            Phone.Tap("TermsOfService");
+            Assert.Equal(Host.GetString(Resource.String.Terms_of_Use), Assert.Single(Host.Dialogs).Title);
+            Phone.Tap("close_Agreement");
+            Assert.Empty(Host.Dialogs);
+            Phone.Tap("textDevDisclaimer");
+            Assert.Equal(Host.GetString(Resource.String.disclaimer), Assert.Single(Host.Dialogs).Title);
+            Phone.Tap("close_Agreement");
+            Assert.Empty(Host.Dialogs);
+        }
+
+        [Fact]
+        public void AnExistingAccountLogsInFromRegistrationAndReachesTheMainScreen()
+        {
+            Phone.Open(typeof(Registration));
+            Register("me@mail.example", "secret1");
+            Phone.Tap("clickToLoginText");
+            Phone.WaitFor(() => Host.Top is Login, "the log-in screen");
+            Phone.Type("emailText", "me@mail.example");
+            Phone.Type("passwordText", "secret1");
+            Phone.Tap("btnLogin");
+            Phone.WaitFor(() => Host.Top is MainActivity, "the main screen");
+            Assert.Single(Host.Stack);
+            Assert.Equal("Registrado", Phone.Prefs("UserRegistered").GetString("okky", ""));
+            Assert.Equal("me@mail.example", Phone.Prefs("UserRegistered").GetString("email", ""));
+        }
+
+        [Fact]
+        public void AWrongPasswordStaysOnLogInWithItsSnackbar()
+        {
+            Phone.Open(typeof(Login));
+            Register("me@mail.example", "secret1");
+            Phone.Type("emailText", "me@mail.example");
+            Phone.Type("passwordText", "secret2");
+            Phone.Tap("btnLogin");
+            Phone.WaitFor(() => Phone.Shown("snackbar", Resource.String.error_login), "the log-in error");
+            Assert.IsType<Login>(Host.Top);
+            Assert.Equal("", Phone.Prefs("UserRegistered").GetString("okky", ""));
+        }
+    }
+}
