@@ -136,11 +136,12 @@ namespace Android.App
             });
         }
 
-        internal static void Show(string kind, string text)
+        /// <summary>Shows a toast, snackbar, dialog, chooser or ad, on the main thread.</summary>
+        internal static void Show(string kind, string text) => OnMain(() =>
         {
             lock (Log) Log.Add((kind, text));
             Shown?.Invoke(kind, text);
-        }
+        });
 
         internal static void OnMain(Action work)
         {
