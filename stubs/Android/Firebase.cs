@@ -1,6 +1,7 @@
 // Stand-in for Firebase (Firebase, Firebase.Auth, Firebase.Database) and its task type
 // (Android.Gms.Tasks), a sign-in service: a plain stand-in. Accounts are kept in a file under the
-// app's data folder; results reach their listener on the main thread.
+// data folder, outside the app's own, so that they outlive a clearing of the app's data as they
+// would on the service; results reach their listener on the main thread.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -58,7 +59,7 @@ namespace Firebase.Auth
 {
     public class FirebaseAuth
     {
-        static string AccountsFile => Path.Combine(Host.DataDir, "files", "firebase_accounts");
+        const string AccountsFile = "/data/firebase/accounts";
 
         public static FirebaseAuth GetInstance(FirebaseApp app) => new FirebaseAuth();
 

@@ -104,7 +104,7 @@ static class Program
     static void PrintScreen()
     {
         if (Host.Top == null) return;
-        Console.WriteLine("== " + Host.Top.Title + " ==");
+        Console.WriteLine("== " + Host.Top.Title + " ==  (" + Host.Top.GetType().Name + ")");
         foreach (var line in Lines(Host.Top.ContentView)) Console.WriteLine(line);
     }
 

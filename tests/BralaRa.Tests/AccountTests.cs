@@ -1,3 +1,4 @@
+using System;
 using Android.App;
 using Firebase.Auth;
 using Plugin.Connectivity;
@@ -14,6 +15,9 @@ namespace BralaRa.Tests
             Phone.Type("passwordConfirmText", passwordConfirm);
         }
 
+        /// <summary>The sign-in stand-in keeps its accounts when the app's data is cleared.</summary>
+        static string NewEmail() => Guid.NewGuid().ToString("N") + "@mail.example";
+
         static void Register(string email, string password) =>
             FirebaseAuth.GetInstance(null).CreateUserWithEmailAndPassword(email, password);
 
@@ -23,12 +27,13 @@ namespace BralaRa.Tests
             Phone.Open(typeof(Registration));
             CrossConnectivity.Current.IsConnected = true;
             Phone.Tap("textSureRegister");
-            Fill("me@mail.example", "secret1", "secret1");
+            var email = NewEmail();
+            Fill(email, "secret1", "secret1");
             Phone.Tap("btnSignup");
             Phone.WaitFor(() => Host.Top is MainActivity, "the main screen");
             Assert.True(Phone.Shown("toast", Resource.String.confirm_reg));
             var prefs = Phone.Prefs("UserRegistered");
-            Assert.Equal("me@mail.example", prefs.GetString("email", ""));
+            Assert.Equal(email, prefs.GetString("email", ""));
             Assert.Equal("secret1", prefs.GetString("password", ""));
             Assert.Equal("Registrado", prefs.GetString("okky", ""));
         }
@@ -60,9 +65,10 @@ namespace BralaRa.Tests
             Phone.Tap("btnSignup");
             Phone.WaitFor(() => Phone.Shown("snackbar", Resource.String.Error_no_connection), "the connection check");
 
-            Register("taken@mail.example", "secret1");
+            var taken = NewEmail();
+            Register(taken, "secret1");
             CrossConnectivity.Current.IsConnected = true;
-            Fill("taken@mail.example", "secret1", "secret1");
+            Fill(taken, "secret1", "secret1");
             Phone.Tap("btnSignup");
             Phone.WaitFor(() => Phone.Shown("toast", Resource.String.error_reg), "the sign-up error");
             Assert.True(Phone.Shown("snackbar", Resource.String.error_reg));
@@ -89,24 +95,26 @@ namespace BralaRa.Tests
         public void AnExistingAccountLogsInFromRegistrationAndReachesTheMainScreen()
         {
             Phone.Open(typeof(Registration));
-            Register("me@mail.example", "secret1");
+            var email = NewEmail();
+            Register(email, "secret1");
             Phone.Tap("clickToLoginText");
             Phone.WaitFor(() => Host.Top is Login, "the log-in screen");
-            Phone.Type("emailText", "me@mail.example");
+            Phone.Type("emailText", email);
             Phone.Type("passwordText", "secret1");
             Phone.Tap("btnLogin");
             Phone.WaitFor(() => Host.Top is MainActivity, "the main screen");
             Assert.Single(Host.Stack);
             Assert.Equal("Registrado", Phone.Prefs("UserRegistered").GetString("okky", ""));
-            Assert.Equal("me@mail.example", Phone.Prefs("UserRegistered").GetString("email", ""));
+            Assert.Equal(email, Phone.Prefs("UserRegistered").GetString("email", ""));
         }
 
         [Fact]
         public void AWrongPasswordStaysOnLogInWithItsSnackbar()
         {
             Phone.Open(typeof(Login));
-            Register("me@mail.example", "secret1");
-            Phone.Type("emailText", "me@mail.example");
+            var email = NewEmail();
+            Register(email, "secret1");
+            Phone.Type("emailText", email);
             Phone.Type("passwordText", "secret2");
             Phone.Tap("btnLogin");
             Phone.WaitFor(() => Phone.Shown("snackbar", Resource.String.error_login), "the log-in error");
