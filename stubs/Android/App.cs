@@ -255,8 +255,8 @@ namespace Android.Media
         public static MediaPlayer Create(Context context, int resid)
         {
             var name = Android.App.Host.NameOf("Raw", resid);
-            var folder = Path.GetDirectoryName(Android.App.Host.ResourcePath("raw", "x"));
-            return name != null && Directory.Exists(folder) && Directory.GetFiles(folder, name + ".*").Any() ? new MediaPlayer() : null;
+            var folder = Android.App.Host.ResourcePath("raw", "");
+            return name != null && Directory.Exists(folder) && Directory.GetFiles(folder, name + ".*").Length > 0 ? new MediaPlayer() : null;
         }
 
         public bool Looping { get; set; }

@@ -84,9 +84,8 @@ namespace Android.App
         static Type resource;
         static Dictionary<string, string> strings;
 
-        public static Assembly App { get; private set; }
         public static string BaseDir { get; private set; }
-        public static string Package { get; private set; } = "app";
+        public static string Package { get; private set; }
         public static string AppLabel { get; private set; }
         public static string DataDir => "/data/data/" + Package;
 
@@ -111,7 +110,6 @@ namespace Android.App
         /// <summary>Reads the app's strings and manifest and sets Application.Context.</summary>
         public static void Load(Assembly app)
         {
-            App = app;
             BaseDir = Path.GetDirectoryName(app.Location);
             resource = app.GetTypes().First(t => t.Name == "Resource" && t.GetNestedType("Layout") != null);
             strings = XElement.Load(Path.Combine(BaseDir, "Resources", "values", "strings.xml")).Elements("string")
@@ -132,7 +130,7 @@ namespace Android.App
                 lock (Log) Log.Clear();
                 SharedPreferences.Cache.Clear();
                 Plugin.Connectivity.CrossConnectivity.Current.Restore();
-                if (Directory.Exists(DataDir)) Directory.Delete(DataDir, true);
+                if (Package != null && Directory.Exists(DataDir)) Directory.Delete(DataDir, true);
             });
         }
 
