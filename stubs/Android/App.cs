@@ -20,7 +20,7 @@ namespace Android.OS
 
 namespace Android.Content.PM
 {
-    public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1 }
+    public enum ScreenOrientation { Portrait = 1 }
 }
 
 namespace Android.Content.Res
@@ -32,7 +32,7 @@ namespace Android.Content.Res
 
     public class Resources
     {
-        internal static readonly Resources App = new Resources();
+        internal static readonly Resources Instance = new Resources();
         public string GetString(int id) => Android.App.Host.GetString(id);
     }
 }
@@ -46,7 +46,7 @@ namespace Android.Content
 
     public abstract class Context
     {
-        public virtual Resources Resources => Res.Resources.App;
+        public Resources Resources => Res.Resources.Instance;
         public Context ApplicationContext => Android.App.Application.Context;
         public AssetManager Assets { get; } = new AssetManager();
         public string GetString(int resId) => Resources.GetString(resId);
@@ -71,21 +71,20 @@ namespace Android.Content
         public Type Component { get; }
         public string Action { get; }
         public string Type { get; private set; }
-        public ActivityFlags Flags { get; private set; }
-        public Dictionary<string, object> Extras { get; } = new Dictionary<string, object>();
+        readonly Dictionary<string, object> extras = new Dictionary<string, object>();
 
-        public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
+        public Intent SetFlags(ActivityFlags flags) => this;
         public Intent SetType(string type) { Type = type; return this; }
-        public Intent PutExtra(string name, string value) { Extras[name] = value; return this; }
-        public Intent PutExtra(string name, string[] value) { Extras[name] = value; return this; }
-        public Intent PutExtra(string name, Intent value) { Extras[name] = value; return this; }
+        public Intent PutExtra(string name, string value) { extras[name] = value; return this; }
+        public Intent PutExtra(string name, string[] value) { extras[name] = value; return this; }
+        public Intent PutExtra(string name, Intent value) { extras[name] = value; return this; }
 
         public static Intent CreateChooser(Intent target, string title) =>
             new Intent(ActionChooser).PutExtra(ExtraIntent, target).PutExtra(ExtraTitle, title);
 
         /// <summary>What the device shows for an intent that no activity of the app handles.</summary>
         internal string Describe() => string.Join("\n", new[] { Action, Type == null ? null : "type: " + Type }
-            .Concat(Extras.Select(e => e.Key + ": " + (e.Value switch
+            .Concat(extras.Select(e => e.Key + ": " + (e.Value switch
             {
                 string[] list => string.Join(", ", list),
                 Intent inner => "\n" + inner.Describe(),

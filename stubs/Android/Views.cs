@@ -152,7 +152,6 @@ namespace Android.Views
     public interface IMenuItem
     {
         int ItemId { get; }
-        string Title { get; }
     }
 
     public interface IMenu { }
@@ -168,17 +167,12 @@ namespace Android.Views
         class Item : IMenuItem
         {
             public int ItemId { get; set; }
-            public string Title { get; set; }
         }
 
         public void Inflate(int menuRes, IMenu menu)
         {
             foreach (var e in XElement.Load(Host.ResourcePath("menu", Host.NameOf("Menu", menuRes) + ".xml")).Elements("item"))
-                ((Menu)menu).Items.Add(new Item
-                {
-                    ItemId = Host.IdOf("Id", ((string)e.Attribute(LayoutInflater.Ns + "id")).Substring(5)),
-                    Title = Host.Text((string)e.Attribute(LayoutInflater.Ns + "title"))
-                });
+                ((Menu)menu).Items.Add(new Item { ItemId = Host.IdOf("Id", ((string)e.Attribute(LayoutInflater.Ns + "id")).Substring(5)) });
         }
     }
 }
