@@ -83,6 +83,7 @@ namespace Android.App
     {
         static Type resource;
         static Dictionary<string, string> strings;
+        static readonly Dictionary<string, Dictionary<int, string>> names = new Dictionary<string, Dictionary<int, string>>();
 
         public static string BaseDir { get; private set; }
         public static string Package { get; private set; }
@@ -112,6 +113,7 @@ namespace Android.App
         {
             BaseDir = Path.GetDirectoryName(app.Location);
             resource = app.GetTypes().First(t => t.Name == "Resource" && t.GetNestedType("Layout") != null);
+            lock (names) names.Clear();
             strings = XElement.Load(Path.Combine(BaseDir, "Resources", "values", "strings.xml")).Elements("string")
                 .ToDictionary(e => (string)e.Attribute("name"), e => e.Value.Replace("\\'", "'").Replace("\\\"", "\"").Replace("\\n", "\n"));
             var manifest = XElement.Load(Path.Combine(BaseDir, "Properties", "AndroidManifest.xml"));
@@ -186,8 +188,16 @@ namespace Android.App
         public static string GetString(int id) => strings[NameOf("String", id)];
 
         /// <summary>The name of a constant of Resource.Kind (Id, Layout, String, Menu, Raw), or null.</summary>
-        public static string NameOf(string kind, int id) =>
-            resource.GetNestedType(kind)?.GetFields().FirstOrDefault(f => (int)f.GetValue(null) == id)?.Name;
+        public static string NameOf(string kind, int id)
+        {
+            lock (names)
+            {
+                if (!names.TryGetValue(kind, out var byId))
+                    names[kind] = byId = (resource.GetNestedType(kind)?.GetFields() ?? new FieldInfo[0])
+                        .ToDictionary(f => (int)f.GetValue(null), f => f.Name);
+                return byId.TryGetValue(id, out var name) ? name : null;
+            }
+        }
 
         public static int IdOf(string kind, string name) =>
             (int)(resource.GetNestedType(kind)?.GetField(name)?.GetValue(null)

@@ -108,8 +108,7 @@ namespace Android.Views
             children.Add(child);
         }
 
-        public override View FindViewById(int id) =>
-            base.FindViewById(id) ?? children.Select(c => c.FindViewById(id)).FirstOrDefault(v => v != null);
+        public override View FindViewById(int id) => base.FindViewById(id) ?? Descendants().FirstOrDefault(v => v.Id == id);
 
         /// <summary>This view and every view inside it, depth first.</summary>
         public IEnumerable<View> Descendants() =>
