@@ -64,7 +64,7 @@ namespace BralaRa
             {
                 ISharedPreferencesEditor editor = Application.Context.GetSharedPreferences("UserRegistered", FileCreationMode.Private).Edit();
                 editor.PutString("email", emailText.EditText.Text);
-                editor.PutString("password", passwordText.EditText.Text);
+                editor.Remove("password");
                 editor.PutString("okky", "Registrado");
                 editor.Apply();
                 StartActivity(typeof(MainActivity));

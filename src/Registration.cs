@@ -179,6 +179,7 @@ namespace BralaRa
                     {
                         SignUpUser(email, password);
                         btnSignup.Enabled = false;
+                        return;
                     }
                 }
             }
@@ -237,12 +238,11 @@ namespace BralaRa
         private void SaveToSharedpreferences()
         {
             string email = emailText.EditText.Text;
-            string password = passwordText.EditText.Text;
             string Todok = "Registrado";
             Android.Content.ISharedPreferences sharedPreferences = Application.Context.GetSharedPreferences("UserRegistered", Android.Content.FileCreationMode.Private);
             Android.Content.ISharedPreferencesEditor editor = sharedPreferences.Edit();
             editor.PutString("email", email);
-            editor.PutString("password", password);
+            editor.Remove("password");
             editor.PutString("okky", Todok);
             editor.Apply();
         }
@@ -254,7 +254,7 @@ namespace BralaRa
         private async Task<bool> TestConnectivity()
         {
             var isRemoteReachable = await CrossConnectivity.Current.IsRemoteReachable("google.com", 80, 5000);
-            if (!CrossConnectivity.Current.IsConnected)
+            if (!CrossConnectivity.Current.IsConnected || !isRemoteReachable)
             {
                 Snackbar.Make(rootGlobal, Resources.GetString(Resource.String.Error_no_connection), Snackbar.LengthLong).Show();
                 return false;

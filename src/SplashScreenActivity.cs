@@ -24,7 +24,8 @@ namespace BralaRa
             var PersonalityPlayer = MediaPlayer.Create(this,Resource.Raw.FangPersonalityQuery);
             PersonalityPlayer.Looping = false;
             // MediaPlayer volume is a 0.0 to 1.0 scalar per channel.
-            PersonalityPlayer.SetVolume(2, 2);
+            PersonalityPlayer.SetVolume(1, 1);
+            PersonalityPlayer.Completion += (e, o) => PersonalityPlayer.Release();
             PersonalityPlayer.Start();
 
             // Waits 2000 ms off the UI thread, then opens the second splash whether or not the

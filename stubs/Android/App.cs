@@ -103,6 +103,7 @@ namespace Android.Content
     {
         ISharedPreferencesEditor PutString(string key, string value);
         ISharedPreferencesEditor PutInt(string key, int value);
+        ISharedPreferencesEditor Remove(string key);
         void Apply();
     }
 
@@ -150,12 +151,14 @@ namespace Android.Content
             public Editor(SharedPreferences prefs) { this.prefs = prefs; }
             public ISharedPreferencesEditor PutString(string key, string value) { changes[key] = value; return this; }
             public ISharedPreferencesEditor PutInt(string key, int value) { changes[key] = value; return this; }
+            public ISharedPreferencesEditor Remove(string key) { changes[key] = null; return this; }
 
             public void Apply()
             {
                 lock (prefs.values)
                 {
-                    foreach (var c in changes) prefs.values[c.Key] = c.Value;
+                    foreach (var c in changes)
+                        if (c.Value == null) prefs.values.Remove(c.Key); else prefs.values[c.Key] = c.Value;
                     Directory.CreateDirectory(Path.GetDirectoryName(prefs.path));
                     new XElement("map", prefs.values.Select(v => v.Value is int i
                         ? new XElement("int", new XAttribute("name", v.Key), new XAttribute("value", i))
@@ -259,7 +262,15 @@ namespace Android.Media
         }
 
         public bool Looping { get; set; }
+        public event EventHandler Completion;
         public void SetVolume(float leftVolume, float rightVolume) { }
-        public void Start() { }
+
+        /// <summary>Nothing is played, so a sound that does not loop has completed at once.</summary>
+        public void Start()
+        {
+            if (!Looping) OS.Looper.MainLooper.Post(() => Completion?.Invoke(this, EventArgs.Empty));
+        }
+
+        public void Release() { }
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Net;
+using System.Net.Sockets;
 using Android.App;
 using Firebase.Auth;
 using Plugin.Connectivity;
@@ -8,6 +10,13 @@ namespace BralaRa.Tests
 {
     public class AccountTests
     {
+        /// <summary>Sign-up checks that google.com:80 answers; the stand-in tries port 80 on loopback.</summary>
+        static AccountTests()
+        {
+            try { new TcpListener(IPAddress.Loopback, 80).Start(); }
+            catch (SocketException) { } // something listens there already
+        }
+
         static void Fill(string email, string password, string passwordConfirm)
         {
             Phone.Type("emailText", email);
@@ -34,7 +43,7 @@ namespace BralaRa.Tests
             Assert.True(Phone.Shown("toast", Resource.String.confirm_reg));
             var prefs = Phone.Prefs("UserRegistered");
             Assert.Equal(email, prefs.GetString("email", ""));
-            Assert.Equal("secret1", prefs.GetString("password", ""));
+            Assert.Equal("", prefs.GetString("password", ""));
             Assert.Equal("Registrado", prefs.GetString("okky", ""));
         }
 
@@ -106,6 +115,7 @@ namespace BralaRa.Tests
             Assert.Single(Host.Stack);
             Assert.Equal("Registrado", Phone.Prefs("UserRegistered").GetString("okky", ""));
             Assert.Equal(email, Phone.Prefs("UserRegistered").GetString("email", ""));
+            Assert.Equal("", Phone.Prefs("UserRegistered").GetString("password", ""));
         }
 
         [Fact]
