@@ -194,6 +194,7 @@ namespace BralaRa
                 }
                 db.Close();
             }
+            if (c != null) { c.Close(); }
         }
 
         /// <summary>
@@ -652,6 +653,7 @@ namespace BralaRa
         }
         protected override void OnDestroy()
         {
+            adViewGe02_1.Destroy();
             base.OnDestroy();
 
             // The full-page ad is requested when this screen is torn down, not when it opens.

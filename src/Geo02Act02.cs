@@ -191,6 +191,7 @@ namespace BralaRa
 		/// closes.
 		/// </summary>
 		protected override void OnDestroy () {
+			adViewGe02_2.Destroy();
 			base.OnDestroy();
 			ShowInterstitial ();
 		}

@@ -168,6 +168,7 @@ namespace BralaRa
 		/// Full-page ad is requested as this screen is destroyed, so it appears after it closes.
 		/// </summary>
 		protected override void OnDestroy () {
+			adViewGe02_2.Destroy();
 			base.OnDestroy();
 			ShowInterstitial ();
 		}

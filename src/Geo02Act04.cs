@@ -190,10 +190,10 @@ namespace BralaRa
 
 		protected override void OnDestroy()
 		{
+			adViewGe02_2.Destroy();
 			base.OnDestroy();
 			// This runs after base.OnDestroy, so the ad is requested while this activity is being
-			// torn down. Since this is passed as the context, the ad is tied to an activity that
-			// is already finishing.
+			// torn down. AdWrapper builds it on the application context, not on this activity.
 			ShowInterstitial();
 		}
 

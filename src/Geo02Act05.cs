@@ -158,6 +158,7 @@ namespace BralaRa
         }
         protected override void OnDestroy()
         {
+            adViewGe02_2.Destroy();
             base.OnDestroy();
             ShowInterstitial();
         }

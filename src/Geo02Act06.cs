@@ -164,9 +164,9 @@ namespace BralaRa
                         cmax2.Text = "Max" + " (" + Resources.GetString(Resource.String.coefX2) + ")";
 
                         min1.Text = ((string)DEFMODMIN_US).ToString();
-                        max1.Text = ((string)DEFMODMIN_US).ToString();
+                        max1.Text = ((string)DEFMODMAX_US).ToString();
 
-                        min2.Text = ((string)DEFMODMAX_US).ToString();
+                        min2.Text = ((string)DEFMODMIN_US).ToString();
                         max2.Text = ((string)DEFMODMAX_US).ToString();
                     }
                     if (units_set == "SI")
@@ -178,9 +178,9 @@ namespace BralaRa
                         cmax2.Text = "Max" + " (" + Resources.GetString(Resource.String.coefX) + ")";
 
                         min1.Text = ((string)DEFMODMIN_SI).ToString();
-                        max1.Text = ((string)DEFMODMIN_SI).ToString();
+                        max1.Text = ((string)DEFMODMAX_SI).ToString();
 
-                        min2.Text = ((string)DEFMODMAX_SI).ToString();
+                        min2.Text = ((string)DEFMODMIN_SI).ToString();
                         max2.Text = ((string)DEFMODMAX_SI).ToString();
                     }
                     if (units_set == "Metric")
@@ -192,13 +192,14 @@ namespace BralaRa
                         cmax2.Text = "Max" + " (" + Resources.GetString(Resource.String.coefX3) + ")";
 
                         min1.Text = ((string)DEFMODMIN_M).ToString();
-                        max1.Text = ((string)DEFMODMIN_M).ToString();
+                        max1.Text = ((string)DEFMODMAX_M).ToString();
 
-                        min2.Text = ((string)DEFMODMAX_M).ToString();
+                        min2.Text = ((string)DEFMODMIN_M).ToString();
                         max2.Text = ((string)DEFMODMAX_M).ToString();
                     }
                     databaseHelper.Close();
                 }
+                cursor.Close();
             }
         }
 
@@ -660,6 +661,7 @@ namespace BralaRa
         /// </summary>
         protected override void OnDestroy()
         {
+            adViewGe02_1.Destroy();
             base.OnDestroy();
             this.ShowInterstitial();
         }

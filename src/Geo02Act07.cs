@@ -197,6 +197,7 @@ namespace BralaRa
 		}
 		protected override void OnDestroy()
 		{
+			adViewGe02_2.Destroy();
 			base.OnDestroy();
 			// Runs after base.OnDestroy. The ad is loaded first and shown only from the loaded
 			// callback.

@@ -192,6 +192,7 @@ namespace BralaRa
 
                     db.Close();
                 }
+                curGe.Close();
             }
         }
 
@@ -709,6 +710,7 @@ namespace BralaRa
         /// </summary>
         protected override void OnDestroy()
         {
+            adViewGe02_1.Destroy();
             base.OnDestroy();
             ShowInterstitial();
         }

@@ -199,12 +199,13 @@ namespace BralaRa
         }
 
         /// <summary>
-        /// The full-page ad is requested after base.OnDestroy, so it loads against an activity that
-        /// is already being torn down. The ad is shown only from the AdLoaded callback, and only if
-        /// IsLoaded is still true.
+        /// The full-page ad is requested after base.OnDestroy, on the application context, as this
+        /// activity is already being torn down. The ad is shown only from the AdLoaded callback, and
+        /// only if IsLoaded is still true.
         /// </summary>
         protected override void OnDestroy()
         {
+            adViewGe02_2.Destroy();
             base.OnDestroy();
             ShowInterstitial();
         }

@@ -177,6 +177,10 @@ namespace BralaRa
                 }
                 db.Close();
             }
+            if (cursor != null)
+            {
+                cursor.Close();
+            }
         }
 
         // Geo02Act1 Activity
@@ -635,6 +639,7 @@ namespace BralaRa
 
         protected override void OnDestroy()
         {
+            adViewGe02_1.Destroy();
             base.OnDestroy();
             //Interstitial ad
             ShowInterstitial();

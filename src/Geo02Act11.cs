@@ -182,6 +182,8 @@ namespace BralaRa {
 					}
 					dataHelper.Close ();
 				}
+			if (c != null)
+				c.Close ();
 		}
 		protected override void OnCreate(Android.OS.Bundle savedInstanceState)
 		{
@@ -563,6 +565,7 @@ namespace BralaRa {
 		/// </summary>
 		protected override void OnDestroy()
 		{
+			adViewGe02_1.Destroy();
 			base.OnDestroy();
 			ShowInterstitial ();
 		}

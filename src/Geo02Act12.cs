@@ -71,6 +71,7 @@ namespace BralaRa
 
 		protected override void OnDestroy()
 		{
+			adViewGe02_2.Destroy();
 			base.OnDestroy();
 			ShowInterstitial();
 		}

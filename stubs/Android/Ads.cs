@@ -23,6 +23,7 @@ namespace Android.Gms.Ads
         public bool IsLoaded { get; private set; }
         public void LoadAd(AdRequest request) => IsLoaded = true;
         public void Resume() { }
+        public void Destroy() => IsLoaded = false;
     }
 
     public class InterstitialAd

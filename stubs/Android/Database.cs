@@ -14,6 +14,7 @@ namespace Android.Database
     {
         bool MoveToPosition(int position);
         string GetString(int columnIndex);
+        void Close();
     }
 }
 
@@ -88,6 +89,7 @@ namespace Android.Database.Sqlite
             }
 
             public string GetString(int columnIndex) => rows[position][columnIndex];
+            public void Close() => rows.Clear();
         }
     }
 

@@ -46,11 +46,11 @@ namespace BralaRa.Tests
             // Sand, fourth state, toggle on: row 24 (well graded dense sand), 40 to 70 MPa.
             Assert.Equal("Min (kg/cm²)", Phone.Text("textViewCohesModA"));
             Assert.Equal("408", Phone.Text("TextViewDefModA"));
-            Assert.Equal("714", Phone.Text("TextViewDefMod2A"));
+            Assert.Equal("714", Phone.Text("TextViewDefModB"));
             Phone.SetUnits("SI");
             Phone.Tap("radioOverC");
             Assert.Equal("Max (MPa)", Phone.Text("textViewCohesModB"));
-            Assert.Equal("40", Phone.Text("TextViewDefModB"));
+            Assert.Equal("40", Phone.Text("TextViewDefMod2A"));
             Assert.Equal("70", Phone.Text("TextViewDefMod2B"));
         }
 
