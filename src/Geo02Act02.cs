@@ -17,19 +17,19 @@ namespace BralaRa
 /// the three text views show its minimum, mean and maximum. Portrait only, so a rotation never
 /// recreates the activity.
 /// </summary>
-[global::Android.App.ActivityAttribute (Label="@string/coef", ScreenOrientation=global::Android.Content.PM.ScreenOrientation.Portrait)]
-	public class Geo02Act02 : global::Android.Support.V7.App.AppCompatActivity, global::Android.Views.View.IOnClickListener
+	[Activity(Label = "@string/coef", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
+	public class Geo02Act02 : Android.Support.V7.App.AppCompatActivity, View.IOnClickListener
 	{
 		/// <summary>
 		/// Banner view found in the shared GEO022 layout; resumed in OnResume once it is non-null.
 		/// </summary>
 		protected AdView adViewGe02_2;
-				public global::Android.Gms.Ads.InterstitialAd interstitialAd;
+				public InterstitialAd interstitialAd;
 		/// <summary>
 		/// Reuses the GEO022 layout, which holds more radio rows than this table needs, so the
 		/// surplus rows are hidden and the rest relabelled here.
 		/// </summary>
-		protected override void OnCreate (global::Android.OS.Bundle savedInstanceState)
+		protected override void OnCreate (Bundle savedInstanceState)
 		{
 			base.OnCreate (savedInstanceState);
 			SetContentView (Resource.Layout.GEO022);
@@ -215,7 +215,7 @@ namespace BralaRa
 		/// Every branch is an independent if, so the last checked row wins; in a radio group only
 		/// one is checked. If none is checked the text views keep their previous text.
 		/// </summary>
-		public void OnClick (global::Android.Views.View v) {
+		public void OnClick (View v) {
 			ISharedPreferences pref= Application.Context.GetSharedPreferences ("Quantities", FileCreationMode.Private);
 			ISharedPreferences puref= Application.Context.GetSharedPreferences ("Units", FileCreationMode.Private);
 

@@ -16,15 +16,15 @@ namespace BralaRa
 /// Second coefficient table on the same GEO022 layout, using only five of its radio rows and
 /// showing minimum, mean and maximum for the checked one. Portrait only.
 /// </summary>
-[global::Android.App.ActivityAttribute (Label="@string/coef", ScreenOrientation=global::Android.Content.PM.ScreenOrientation.Portrait)]
-	public class Geo02Act03 : global::Android.Support.V7.App.AppCompatActivity, global::Android.Views.View.IOnClickListener
+	[Activity(Label = "@string/coef", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
+	public class Geo02Act03 : Android.Support.V7.App.AppCompatActivity, View.IOnClickListener
 	{
 		/// <summary>
 		/// Banner view, resumed in OnResume once assigned.
 		/// </summary>
 		protected AdView adViewGe02_2;
-				public global::Android.Gms.Ads.InterstitialAd interstitialAd;
-		protected override void OnCreate (global::Android.OS.Bundle savedInstanceState)
+				public InterstitialAd interstitialAd;
+		protected override void OnCreate (Bundle savedInstanceState)
 		{
 			base.OnCreate (savedInstanceState);
 			SetContentView (Resource.Layout.GEO022);
@@ -192,7 +192,7 @@ namespace BralaRa
 		/// Independent ifs, so the last checked row wins; with nothing checked the text views keep
 		/// their old text.
 		/// </summary>
-		public void OnClick (global::Android.Views.View v) {
+		public void OnClick (View v) {
 			ISharedPreferences pref= Application.Context.GetSharedPreferences ("Quantities", FileCreationMode.Private);
 			ISharedPreferences puref= Application.Context.GetSharedPreferences ("Units", FileCreationMode.Private);
 			var btn1 = (RadioButton)FindViewById(Resource.Id.radioButton1);

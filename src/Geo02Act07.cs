@@ -21,7 +21,7 @@ namespace BralaRa
 		/// This is read when the activity is constructed. OnCreate and OnClick each read "UnitsSet"
 		/// again, so a change saved in settings shows up the next time either one runs.
 		/// </summary>
-		ISharedPreferences UnitsPreferences = global::Android.App.Application.Context.GetSharedPreferences("Units", FileCreationMode.Private);
+		ISharedPreferences UnitsPreferences = Application.Context.GetSharedPreferences("Units", FileCreationMode.Private);
 
 		protected override void OnCreate(Bundle savedInstanceState)
 		{
@@ -188,7 +188,7 @@ namespace BralaRa
 		protected override void OnResume()
 		{
 			base.OnResume();
-			ISharedPreferences prefs = Android.App.Application.Context.GetSharedPreferences("progress", Android.Content.FileCreationMode.Private);
+			ISharedPreferences prefs = Android.App.Application.Context.GetSharedPreferences("progress", FileCreationMode.Private);
 			string NewKey2 = prefs.GetString("okky2", string.Empty);
 			if (adViewGe02_2 != null)
 			{
@@ -224,8 +224,8 @@ namespace BralaRa
 		/// </summary>
 		public void OnClick(View v)
 		{
-			ISharedPreferences Preferences4 = global::Android.App.Application.Context.GetSharedPreferences("Quantities", FileCreationMode.Private);
-			ISharedPreferences UnitsPreferences = global::Android.App.Application.Context.GetSharedPreferences("Units", FileCreationMode.Private);
+			ISharedPreferences Preferences4 = Application.Context.GetSharedPreferences("Quantities", FileCreationMode.Private);
+			ISharedPreferences UnitsPreferences = Application.Context.GetSharedPreferences("Units", FileCreationMode.Private);
 			RadioButton radio1_7 = FindViewById<RadioButton>(Resource.Id.radio7_1);
 			RadioButton radio2_7 = FindViewById<RadioButton>(Resource.Id.radio7_2);
 			RadioButton radio3_7 = FindViewById<RadioButton>(Resource.Id.radio7_3);

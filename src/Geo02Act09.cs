@@ -24,7 +24,7 @@ namespace BralaRa
             // The unit system is read from the app-wide "Units" preferences file. The same key is
             // read again in OnClick, so a change made elsewhere shows up on the next click without
             // recreating the screen.
-            ISharedPreferences Unitss = global::Android.App.Application.Context.GetSharedPreferences("Units", Android.Content.FileCreationMode.Private);
+            ISharedPreferences Unitss = Application.Context.GetSharedPreferences("Units", FileCreationMode.Private);
 
             base.OnCreate(savedInstanceState);
 
@@ -190,7 +190,7 @@ namespace BralaRa
             base.OnResume();
             // The "okky2" value is read from the "progress" preferences, but this method never
             // uses it.
-            ISharedPreferences priv = global::Android.App.Application.Context.GetSharedPreferences("progress", Android.Content.FileCreationMode.Private);
+            ISharedPreferences priv = Application.Context.GetSharedPreferences("progress", FileCreationMode.Private);
             String pr = priv.GetString("okky2", string.Empty);
 
             // The null check covers a layout without the banner view. Resuming the ad keeps it in
@@ -241,8 +241,8 @@ namespace BralaRa
         /// </summary>
         public void OnClick(View v)
         {
-            ISharedPreferences Quantities = global::Android.App.Application.Context.GetSharedPreferences("Quantities", Android.Content.FileCreationMode.Private);
-            ISharedPreferences Unitss = global::Android.App.Application.Context.GetSharedPreferences("Units", Android.Content.FileCreationMode.Private);
+            ISharedPreferences Quantities = Application.Context.GetSharedPreferences("Quantities", FileCreationMode.Private);
+            ISharedPreferences Unitss = Application.Context.GetSharedPreferences("Units", FileCreationMode.Private);
 
             // Views are looked up again here rather than kept in fields from OnCreate. Resource
             // ids must stay the same as those used in OnCreate, or the labels and the values will

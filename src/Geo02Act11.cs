@@ -7,8 +7,8 @@ using Android.Widget;
 
 
 namespace BralaRa {
-	[global::Android.App.ActivityAttribute (Label="@string/coef", ScreenOrientation=global::Android.Content.PM.ScreenOrientation.Portrait)]
-	public class Geo02Act11 : global::Android.Support.V7.App.AppCompatActivity, global::Android.Views.View.IOnClickListener {
+	[Activity(Label = "@string/coef", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
+	public class Geo02Act11 : Android.Support.V7.App.AppCompatActivity, View.IOnClickListener {
 
 		static public string ROW_ID = "id_";
 
@@ -189,12 +189,12 @@ namespace BralaRa {
 		{
 			base.OnCreate(savedInstanceState);
 			SetContentView(Resource.Layout.Geo02Act11);
-			adViewGe02_1 = FindViewById<global::Android.Gms.Ads.AdView>(Resource.Id.adViewGe02_1);
-			var adRequestGe02_1 = new global::Android.Gms.Ads.AdRequest.Builder().Build();
+			adViewGe02_1 = FindViewById<Android.Gms.Ads.AdView>(Resource.Id.adViewGe02_1);
+			var adRequestGe02_1 = new Android.Gms.Ads.AdRequest.Builder().Build();
 			adViewGe02_1.LoadAd(adRequestGe02_1);
 			// This interstitial is created with an ad unit but never loaded here; the full-page ad
 			// that is shown comes from ShowInterstitial when the activity is destroyed.
-			interstitialAd = new global::Android.Gms.Ads.InterstitialAd(this);
+			interstitialAd = new Android.Gms.Ads.InterstitialAd(this);
 			interstitialAd.AdUnitId = "ca-app-pub-0000000000000000/0000000000";
 			LinearLayout LayTableSoil = (LinearLayout) FindViewById(Resource.Id.LayTableSoil);
 			LinearLayout LayTableSoil1 = (LinearLayout) FindViewById(Resource.Id.LayTableSoil1);
