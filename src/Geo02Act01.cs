@@ -59,9 +59,9 @@ namespace BralaRa
         /// </summary>
         public void SoilTable1()
         {
-            var prefsQuantities = (ISharedPreferences)Application.Context.GetSharedPreferences(
+            var prefsQuantities = Application.Context.GetSharedPreferences(
                 "Quantities", FileCreationMode.Private);
-            var prefsUnits = (ISharedPreferences)Application.Context.GetSharedPreferences(
+            var prefsUnits = Application.Context.GetSharedPreferences(
                 "Units", FileCreationMode.Private);
 
             TextView txtSoilToolbarTable1 = (TextView)FindViewById(Resource.Id.txtSoilToolbarTable1);
@@ -93,7 +93,7 @@ namespace BralaRa
             int[] Table1Position = new int[tableColumns];
             for (int i = 0; i < Table1Position.Length; i++)
             {
-                Table1Position[i] = (int)i;
+                Table1Position[i] = i;
             }
 
             String mId = "";
@@ -161,10 +161,10 @@ namespace BralaRa
                     txtLbsFt_Art.Text = "Min (" + Resources.GetString(Resource.String.txt_lbs_ft) + ")";
                     txtMax.Text = "Max (" + Resources.GetString(Resource.String.txt_lbs_ft) + ")";
                     txtMax_Art.Text = "Max (" + Resources.GetString(Resource.String.txt_lbs_ft) + ")";
-                    txtSoilToolbarTable1.Text = cohesionMin_US.ToString();
-                    txtPoissonToolbarTable1.Text = cohesionMin_US.ToString();
-                    txtSoilArtdialTable1.Text = cohesionMax_US.ToString();
-                    txtPoissonArtdialTable1.Text = cohesionMax_US.ToString();
+                    txtSoilToolbarTable1.Text = cohesionMin_US;
+                    txtPoissonToolbarTable1.Text = cohesionMin_US;
+                    txtSoilArtdialTable1.Text = cohesionMax_US;
+                    txtPoissonArtdialTable1.Text = cohesionMax_US;
                 }
 
                 // Same layout as the US branch, with the _SI columns and the kN/m2 label.
@@ -174,10 +174,10 @@ namespace BralaRa
                     txtLbsFt_Art.Text = "Min (" + Resources.GetString(Resource.String.txt_kN_m2) + ")";
                     txtMax.Text = "Max (" + Resources.GetString(Resource.String.txt_kN_m2) + ")";
                     txtMax_Art.Text = "Max (" + Resources.GetString(Resource.String.txt_kN_m2) + ")";
-                    txtSoilToolbarTable1.Text = cohesionMin_SI.ToString();
-                    txtPoissonToolbarTable1.Text = cohesionMin_SI.ToString();
-                    txtSoilArtdialTable1.Text = cohesionMax_SI.ToString();
-                    txtPoissonArtdialTable1.Text = cohesionMax_SI.ToString();
+                    txtSoilToolbarTable1.Text = cohesionMin_SI;
+                    txtPoissonToolbarTable1.Text = cohesionMin_SI;
+                    txtSoilArtdialTable1.Text = cohesionMax_SI;
+                    txtPoissonArtdialTable1.Text = cohesionMax_SI;
                 }
 
                 // The string compared here is "Metric", but the columns read are the _M ones.
@@ -187,10 +187,10 @@ namespace BralaRa
                     txtLbsFt_Art.Text = "Min (" + Resources.GetString(Resource.String.txt_kg_m3_Mod) + ")";
                     txtMax.Text = "Max (" + Resources.GetString(Resource.String.txt_kg_m3_Mod) + ")";
                     txtMax_Art.Text = "Max (" + Resources.GetString(Resource.String.txt_kg_m3_Mod) + ")";
-                    txtSoilToolbarTable1.Text = cohesionMin_M.ToString();
-                    txtPoissonToolbarTable1.Text = cohesionMin_M.ToString();
-                    txtSoilArtdialTable1.Text = cohesionMax_M.ToString();
-                    txtPoissonArtdialTable1.Text = cohesionMax_M.ToString();
+                    txtSoilToolbarTable1.Text = cohesionMin_M;
+                    txtPoissonToolbarTable1.Text = cohesionMin_M;
+                    txtSoilArtdialTable1.Text = cohesionMax_M;
+                    txtPoissonArtdialTable1.Text = cohesionMax_M;
                 }
                 db.Close();
             }
@@ -296,9 +296,9 @@ namespace BralaRa
         /// </summary>
         public void OnClick(View v)
         {
-            var prefsQuantities = (ISharedPreferences)Application.Context.GetSharedPreferences(
+            var prefsQuantities = Application.Context.GetSharedPreferences(
              "Quantities", FileCreationMode.Private);
-            var prefsUnits = (ISharedPreferences)Application.Context.GetSharedPreferences(
+            var prefsUnits = Application.Context.GetSharedPreferences(
                 "Units", FileCreationMode.Private);
 
             LinearLayout layoutgeo = (LinearLayout)FindViewById(Resource.Id.layoutgeo);
@@ -641,7 +641,7 @@ namespace BralaRa
         {
             base.OnResume();
 
-            var prefs = (ISharedPreferences)Application.Context.GetSharedPreferences("progress", FileCreationMode.Private);
+            var prefs = Application.Context.GetSharedPreferences("progress", FileCreationMode.Private);
             var key = prefs.GetString("okky2", String.Empty);
 
 

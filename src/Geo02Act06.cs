@@ -163,11 +163,11 @@ namespace BralaRa
                         cmax1.Text = "Max" + " (" + Resources.GetString(Resource.String.coefX2) + ")";
                         cmax2.Text = "Max" + " (" + Resources.GetString(Resource.String.coefX2) + ")";
 
-                        min1.Text = ((string)DEFMODMIN_US).ToString();
-                        max1.Text = ((string)DEFMODMAX_US).ToString();
+                        min1.Text = DEFMODMIN_US;
+                        max1.Text = DEFMODMAX_US;
 
-                        min2.Text = ((string)DEFMODMIN_US).ToString();
-                        max2.Text = ((string)DEFMODMAX_US).ToString();
+                        min2.Text = DEFMODMIN_US;
+                        max2.Text = DEFMODMAX_US;
                     }
                     if (units_set == "SI")
                     {
@@ -177,11 +177,11 @@ namespace BralaRa
                         cmax1.Text = "Max" + " (" + Resources.GetString(Resource.String.coefX) + ")";
                         cmax2.Text = "Max" + " (" + Resources.GetString(Resource.String.coefX) + ")";
 
-                        min1.Text = ((string)DEFMODMIN_SI).ToString();
-                        max1.Text = ((string)DEFMODMAX_SI).ToString();
+                        min1.Text = DEFMODMIN_SI;
+                        max1.Text = DEFMODMAX_SI;
 
-                        min2.Text = ((string)DEFMODMIN_SI).ToString();
-                        max2.Text = ((string)DEFMODMAX_SI).ToString();
+                        min2.Text = DEFMODMIN_SI;
+                        max2.Text = DEFMODMAX_SI;
                     }
                     if (units_set == "Metric")
                     {
@@ -191,11 +191,11 @@ namespace BralaRa
                         cmax1.Text = "Max" + " (" + Resources.GetString(Resource.String.coefX3) + ")";
                         cmax2.Text = "Max" + " (" + Resources.GetString(Resource.String.coefX3) + ")";
 
-                        min1.Text = ((string)DEFMODMIN_M).ToString();
-                        max1.Text = ((string)DEFMODMAX_M).ToString();
+                        min1.Text = DEFMODMIN_M;
+                        max1.Text = DEFMODMAX_M;
 
-                        min2.Text = ((string)DEFMODMIN_M).ToString();
-                        max2.Text = ((string)DEFMODMAX_M).ToString();
+                        min2.Text = DEFMODMIN_M;
+                        max2.Text = DEFMODMAX_M;
                     }
                     databaseHelper.Close();
                 }
@@ -221,7 +221,7 @@ namespace BralaRa
             var adRequest = new AdRequest.Builder().Build();
             adViewGe02_1.LoadAd(adRequest);
 
-            interstitialAd = new InterstitialAd((Context)this);
+            interstitialAd = new InterstitialAd(this);
             interstitialAd.AdUnitId = "ca-app-pub-0000000000000000/0000000000";
 
             //Soil Type choice

@@ -167,27 +167,27 @@ namespace BralaRa
                     // PhiMin and PhiMax.
                     if (tempUnits == "US")
                     {
-                        tv_wuay2.Text = PhiMin.ToString();
-                        tv_wuay4.Text = PhiMin.ToString();
-                        tv_wuay1.Text = PhiMax.ToString();
-                        tv_wuay3.Text = PhiMax.ToString();
+                        tv_wuay2.Text = PhiMin;
+                        tv_wuay4.Text = PhiMin;
+                        tv_wuay1.Text = PhiMax;
+                        tv_wuay3.Text = PhiMax;
                     }
 
                     if (tempUnits == "SI")
                     {
-                        tv_wuay2.Text = PhiMin.ToString();
-                        tv_wuay4.Text = PhiMin.ToString();
-                        tv_wuay1.Text = PhiMax.ToString();
-                        tv_wuay3.Text = PhiMax.ToString();
+                        tv_wuay2.Text = PhiMin;
+                        tv_wuay4.Text = PhiMin;
+                        tv_wuay1.Text = PhiMax;
+                        tv_wuay3.Text = PhiMax;
                     }
 
 
                     if (tempUnits == "Metric")
                     {
-                        tv_wuay2.Text = PhiMin.ToString();
-                        tv_wuay4.Text = PhiMin.ToString();
-                        tv_wuay1.Text = PhiMax.ToString();
-                        tv_wuay3.Text = PhiMax.ToString();
+                        tv_wuay2.Text = PhiMin;
+                        tv_wuay4.Text = PhiMin;
+                        tv_wuay1.Text = PhiMax;
+                        tv_wuay3.Text = PhiMax;
                     }
 
                     db.Close();

@@ -150,8 +150,8 @@ namespace BralaRa
                 // can match, because units_F is a single string.
                 if (units_F == "US")
                 {
-                    defModMin.Text = poisson.ToString();
-                    cohMin.Text = poisson.ToString();
+                    defModMin.Text = poisson;
+                    cohMin.Text = poisson;
                     defModMax.Visibility = ViewStates.Gone;
                     cohMax.Visibility = ViewStates.Gone;
                     defModMin2.Visibility = ViewStates.Gone;
@@ -159,8 +159,8 @@ namespace BralaRa
                 }
                 if (units_F == "SI")
                 {
-                    defModMin.Text = poisson.ToString();
-                    cohMin.Text = poisson.ToString();
+                    defModMin.Text = poisson;
+                    cohMin.Text = poisson;
                     defModMax.Visibility = ViewStates.Gone;
                     cohMax.Visibility = ViewStates.Gone;
                     defModMin2.Visibility = ViewStates.Gone;
@@ -168,8 +168,8 @@ namespace BralaRa
                 }
                 if (units_F == "Metric")
                 {
-                    defModMin.Text = poisson.ToString();
-                    cohMin.Text = poisson.ToString();
+                    defModMin.Text = poisson;
+                    cohMin.Text = poisson;
                     defModMax.Visibility = ViewStates.Gone;
                     cohMax.Visibility = ViewStates.Gone;
                     defModMin2.Visibility = ViewStates.Gone;

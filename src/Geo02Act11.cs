@@ -149,8 +149,8 @@ namespace BralaRa {
 						textViewMinWeight.Text = "Min (" + Resources.GetString(Resource.String.mineral) + ")";
 						textViewMinDef.Text = "Min (" + Resources.GetString(Resource.String.mineral) + ")";
 						// soil3 is column 4, UnitWeight_US.
-						textViewSoil.Text = (soil3).ToString ();
-						textViewSoilSI.Text = (soil3).ToString ();
+						textViewSoil.Text = soil3;
+						textViewSoilSI.Text = soil3;
 						textViewSoilDefaultUnits.Visibility = ViewStates.Gone;
 						textViewSoilDefaultUnitsSI.Visibility = ViewStates.Gone;
 						textViewMinWeightSI.Visibility = ViewStates.Gone;
@@ -161,8 +161,8 @@ namespace BralaRa {
 						textViewMinWeight.Text = "Min (" + Resources.GetString (Resource.String.mineralSI) + ")";
 						textViewMinDef.Text = "Min (" + Resources.GetString (Resource.String.mineralSI) + ")";
 						// soil4 is column 5, UnitWeight_SI.
-						textViewSoil.Text = (soil4).ToString ();
-						textViewSoilSI.Text = (soil4).ToString ();
+						textViewSoil.Text = soil4;
+						textViewSoilSI.Text = soil4;
 						textViewSoilDefaultUnits.Visibility = ViewStates.Gone;
 						textViewSoilDefaultUnitsSI.Visibility = ViewStates.Gone;
 						textViewMinWeightSI.Visibility = ViewStates.Gone;
@@ -173,8 +173,8 @@ namespace BralaRa {
 						textViewMinWeight.Text = "Min (" + Resources.GetString (Resource.String.mineralM) + ")";
 						textViewMinDef.Text = "Min (" + Resources.GetString (Resource.String.mineralM) + ")";
 						// soil5 is column 6, UnitWeight_M.
-						textViewSoil.Text = (soil5).ToString ();
-						textViewSoilSI.Text = (soil5).ToString ();
+						textViewSoil.Text = soil5;
+						textViewSoilSI.Text = soil5;
 						textViewSoilDefaultUnits.Visibility = ViewStates.Gone;
 						textViewSoilDefaultUnitsSI.Visibility = ViewStates.Gone;
 						textViewMinWeightSI.Visibility = ViewStates.Gone;

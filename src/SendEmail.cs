@@ -60,8 +60,8 @@ namespace BralaRa
                     emailIntent.SetFlags(ActivityFlags.NewTask);
                     emailIntent.SetType("plain/text");
                     emailIntent.PutExtra(Intent.ExtraEmail, new string[] { "support@mail.example" });
-                    emailIntent.PutExtra(Intent.ExtraSubject, edtSubject.Text.ToString());
-                    emailIntent.PutExtra(Intent.ExtraText, edtMessage.Text.ToString());
+                    emailIntent.PutExtra(Intent.ExtraSubject, edtSubject.Text);
+                    emailIntent.PutExtra(Intent.ExtraText, edtMessage.Text);
                     // This replaces the earlier "plain/text" type; the last SetType wins, so only
                     // e-mail clients match.
                     emailIntent.SetType("message/rfc822");
