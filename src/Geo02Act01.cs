@@ -79,7 +79,6 @@ namespace BralaRa
             db.CreateDataBase();
             SQLiteDatabase sql = db.ReadableDatabase;
 
-            String tableName = TABLE_SOIL_1;
             int tableColumns = 36;
             string[] columns;
             columns = new string[] { ROW_ID, ROW_SOIL, ROW_TYPE, ROW_POISSON, ROW_UW_US, ROW_UW_SI, ROW_UW_M,
@@ -89,7 +88,7 @@ namespace BralaRa
 
             // No selection, grouping or ordering is passed, so rows come back in table order. That
             // order is what the stored position indexes into.
-            ICursor c = sql.Query(tableName, columns, null, null, null, null, null);
+            ICursor c = sql.Query(TABLE_SOIL_1, columns, null, null, null, null, null);
             int[] Table1Position = new int[tableColumns];
             for (int i = 0; i < Table1Position.Length; i++)
             {
@@ -120,7 +119,6 @@ namespace BralaRa
 
             // Defaults to 0 when nothing has been stored yet, which selects the first row.
             int position = prefsQuantities.GetInt("SoilTable1Pos", 0);
-            int t = position;
             // Empty when no unit system has been saved. In that case none of the three branches
             // below matches, and the labels and values keep whatever they showed before.
             string unitsSet = prefsUnits.GetString("UnitsSet", String.Empty);
@@ -128,7 +126,7 @@ namespace BralaRa
             db.OpenDataBase();
             // MoveToPosition returns false for a position past the last row or below zero. Nothing
             // is then shown and db.Close is skipped.
-            if (c != null && c.MoveToPosition(t))
+            if (c != null && c.MoveToPosition(position))
             {
                 mId = c.GetString(0);
                 mSoil = c.GetString(1);

@@ -74,7 +74,6 @@ namespace BralaRa
             databaseHelper.CreateDataBase();
             SQLiteDatabase db = databaseHelper.ReadableDatabase;
 
-            string table = TABLE_SOIL_1;
             int a = 36;
             // The GetString indexes below follow the order of this array: 0 is ROW_ID, 7 is
             // ROW_DEF_MOD_MIN_US, 20 is ROW_COHESION_MAX_M. Inserting or reordering a column here
@@ -88,7 +87,7 @@ namespace BralaRa
             // No selection and no ordering are given, so the row index below is the cursor
             // position in the order the query returns rows. The 36 index values written in OnClick
             // (0 to 35) rely on that order.
-            ICursor cursor = db.Query(table, columns, null, null, null, null, null);
+            ICursor cursor = db.Query(TABLE_SOIL_1, columns, null, null, null, null, null);
 
             int[] pos = new int[a];
 
@@ -120,14 +119,13 @@ namespace BralaRa
             string COHEMAX_M = "";
             // With no stored value the first row (index 0) is used.
             int recupPosition = Quantities.GetInt("SoilTable1Pos", 0);
-            int pas = recupPosition;
             string units_set = units.GetString("UnitsSet", string.Empty);
             databaseHelper.OpenDataBase();
             if (cursor != null)
             {
                 // MoveToPosition returns false for an index outside the cursor's rows, for example
                 // 36 or more; nothing is then read and every view keeps its previous text.
-                if (cursor.MoveToPosition(pas))
+                if (cursor.MoveToPosition(recupPosition))
                 {
                     Id = cursor.GetString(0);
                     Soil = cursor.GetString(1);

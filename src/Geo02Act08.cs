@@ -76,7 +76,6 @@ namespace BralaRa
             // against the bundled file.
             db.CreateDataBase();
             SQLiteDatabase sqlitedb = db.ReadableDatabase;
-            string table = TABLE_SOIL_1;
             // This must equal the number of row positions OnClick can store, 0 to 35.
             int recCount = 36;
             // GetString(n) below depends on this order. For example, index 13 is PhiMin and index
@@ -92,7 +91,7 @@ namespace BralaRa
 
             // There is no selection and no ORDER BY, so a position means the table's own row
             // order. OnClick's mapping depends on that order.
-            ICursor curGe = sqlitedb.Query(table, columns, null, null, null, null, null);
+            ICursor curGe = sqlitedb.Query(TABLE_SOIL_1, columns, null, null, null, null, null);
 
             int[] num_1 = new int[recCount];
 
@@ -127,8 +126,6 @@ namespace BralaRa
             //Values
             int soilGeneralPosition = preferences.GetInt("SoilTable1Pos", 0);
 
-            int curPos = soilGeneralPosition;
-
             // The value is "US", "SI" or "Metric". Any other value, including an empty one, leaves
             // the result views unchanged.
             string tempUnits = units.GetString("UnitsSet", string.Empty);
@@ -136,9 +133,9 @@ namespace BralaRa
             db.OpenDataBase();
             if (curGe != null)
             {
-                // Returns false when curPos is negative or at least the row count. The views then
-                // stay as they were.
-                if (curGe.MoveToPosition(curPos))
+                // Returns false when the position is negative or at least the row count. The views
+                // then stay as they were.
+                if (curGe.MoveToPosition(soilGeneralPosition))
                 {
                     //Data received
                     id_ = curGe.GetString(0);

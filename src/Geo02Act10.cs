@@ -69,14 +69,13 @@ namespace BralaRa
             // The query has no selection and no ORDER BY. The stored position is a row index into
             // this result, not a value of id_, so it depends on the order in which the table
             // returns its rows.
-            string table = TABLE_SOIL_1;
             int myColumns = 36;
             string[] columns = new[] { ROW_ID, ROW_SOIL, ROW_TYPE, ROW_POISSON, ROW_UW_US, ROW_UW_SI,
                 ROW_UW_M, ROW_DEF_MOD_MIN_US, ROW_DEF_MOD_MAX_US, ROW_DEF_MOD_MIN_SI,ROW_DEF_MOD_MAX_SI,
                 ROW_DEF_MOD_MIN_M, ROW_DEF_MOD_MAX_M, ROW_PHIMIN, ROW_PHIMAX, ROW_COHESION_MIN_US,
                 ROW_COHESION_MAX_US, ROW_COHESION_MIN_SI, ROW_COHESION_MAX_SI, ROW_COHESION_MIN_M, ROW_COHESION_MAX_M };
 
-            ICursor cursor = sql.Query(table, columns, null, null, null, null, null);
+            ICursor cursor = sql.Query(TABLE_SOIL_1, columns, null, null, null, null, null);
 
             int[] myArray = new int[myColumns];
             for (int i = 0; i < myArray.Length; i++)
@@ -110,7 +109,6 @@ namespace BralaRa
             // preferences at once, so the new position is seen even though the disk write is still
             // pending. If nothing was ever stored, the first row (position 0) is used.
             int posicao = quan.GetInt("SoilTable1Pos", 0);
-            int i_new = posicao;
             // The value is expected to be "US", "SI" or "Metric". An empty or unknown value still
             // reads the row, but none of the branches below changes a view.
             var units_F = units.GetString("UnitsSet", string.Empty);
@@ -119,7 +117,7 @@ namespace BralaRa
 
             // MoveToPosition returns false when the position is past the last row. In that case no
             // field is read and the views keep whatever they showed before.
-            if (cursor != null && cursor.MoveToPosition(i_new))
+            if (cursor != null && cursor.MoveToPosition(posicao))
             {
                 // Each index here is a position in the columns array above, not a table column
                 // number. For example, index 3 is ROW_POISSON and index 20 is ROW_COHESION_MAX_M.

@@ -110,14 +110,13 @@ namespace BralaRa {
 			// order of SOILTABLE1 must match the positions OnClick writes (0 to 35). With no saved
 			// value this falls back to the first row.
 			int currentPos = sp_quantities.GetInt("SoilTable1Pos", 0);
-			var pos = currentPos;
 			// Units come from the "Units" preferences file, not from the toggle buttons on this
 			// screen. If the stored value is empty or is not exactly "US", "SI" or "Metric", the
 			// row is still read but none of the views below change.
 			string eUnits = sp_units.GetString("UnitsSet", string.Empty);
 			dataHelper.OpenDataBase ();
 			if (c != null)
-				if (c.MoveToPosition (pos)) {
+				if (c.MoveToPosition (currentPos)) {
 					soilDetails = c.GetString (0);
 					soil = c.GetString (1);
 					soil1 = c.GetString (2);

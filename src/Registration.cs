@@ -238,12 +238,11 @@ namespace BralaRa
         private void SaveToSharedpreferences()
         {
             string email = emailText.EditText.Text;
-            string Todok = "Registrado";
             Android.Content.ISharedPreferences sharedPreferences = Application.Context.GetSharedPreferences("UserRegistered", Android.Content.FileCreationMode.Private);
             Android.Content.ISharedPreferencesEditor editor = sharedPreferences.Edit();
             editor.PutString("email", email);
             editor.Remove("password");
-            editor.PutString("okky", Todok);
+            editor.PutString("okky", "Registrado");
             editor.Apply();
         }
 

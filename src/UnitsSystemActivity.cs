@@ -52,7 +52,6 @@ namespace BralaRa
             tabsHost.TabChanged += new System.EventHandler<TabHost.TabChangeEventArgs>(HandleTabChangedTheory);
 
             TabHost.TabSpec tSpecUS = tabsHost.NewTabSpec("US");
-            tSpecUS = tabsHost.NewTabSpec("US");
             tSpecUS.SetContent(Resource.Id.tab7);
             tSpecUS.SetIndicator("US");
             // Equals only compares the tag and discards the result; the tag is never set.
@@ -60,14 +59,12 @@ namespace BralaRa
             tabsHost.AddTab(tSpecUS);
 
             TabHost.TabSpec tSpecSI = tabsHost.NewTabSpec("SI");
-            tSpecSI = tabsHost.NewTabSpec("SI");
             tSpecSI.SetContent(Resource.Id.tab6);
             tSpecSI.SetIndicator("SI");
             tSpecSI.Tag.Equals("2");
             tabsHost.AddTab(tSpecSI);
 
             TabHost.TabSpec tSpecMetric = tabsHost.NewTabSpec("Metric");
-            tSpecMetric = tabsHost.NewTabSpec("Metric");
             tSpecMetric.SetContent(Resource.Id.tab5);
             tSpecMetric.SetIndicator("Metric");
             tSpecMetric.Tag.Equals("3");
