@@ -19,76 +19,76 @@ namespace BralaRa
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.ActivityGeo02);
 
-            ImageButton fc = FindViewById<ImageButton>(Resource.Id.Geo02Act01);
-            ImageButton fs = FindViewById<ImageButton>(Resource.Id.Geo02Act02);
+            ImageButton btnAct01 = FindViewById<ImageButton>(Resource.Id.Geo02Act01);
+            ImageButton btnAct02 = FindViewById<ImageButton>(Resource.Id.Geo02Act02);
 
-            var abr = FindViewById<ImageButton>(Resource.Id.Geo02Act03);
-            var Asteroids = FindViewById<ImageButton>(Resource.Id.Geo02Act04);
-            var Bulk = FindViewById<ImageButton>(Resource.Id.Geo02Act05);
-            var Circles = FindViewById<ImageButton>(Resource.Id.Geo02Act06);
-            var Density = FindViewById<ImageButton>(Resource.Id.Geo02Act07);
-            var deltas = FindViewById<ImageButton>(Resource.Id.Geo02Act08);
-            var DoaMecmm = FindViewById<ImageButton>(Resource.Id.Geo02Act09);
-            var DryWeight = FindViewById<ImageButton>(Resource.Id.Geo02Act10);
-            var DuryClump = FindViewById<ImageButton>(Resource.Id.Geo02Act11);
-            var Factor = FindViewById<ImageButton>(Resource.Id.Geo02Act12);
+            var btnAct03 = FindViewById<ImageButton>(Resource.Id.Geo02Act03);
+            var btnAct04 = FindViewById<ImageButton>(Resource.Id.Geo02Act04);
+            var btnAct05 = FindViewById<ImageButton>(Resource.Id.Geo02Act05);
+            var btnAct06 = FindViewById<ImageButton>(Resource.Id.Geo02Act06);
+            var btnAct07 = FindViewById<ImageButton>(Resource.Id.Geo02Act07);
+            var btnAct08 = FindViewById<ImageButton>(Resource.Id.Geo02Act08);
+            var btnAct09 = FindViewById<ImageButton>(Resource.Id.Geo02Act09);
+            var btnAct10 = FindViewById<ImageButton>(Resource.Id.Geo02Act10);
+            var btnAct11 = FindViewById<ImageButton>(Resource.Id.Geo02Act11);
+            var btnAct12 = FindViewById<ImageButton>(Resource.Id.Geo02Act12);
 
-            fc.Click += (Object sender, EventArgs args) =>
+            btnAct01.Click += (Object sender, EventArgs args) =>
             {
                 StartActivity(typeof(Geo02Act01));
             };
 
-            fs.Click += (Object sender, EventArgs args) =>
+            btnAct02.Click += (Object sender, EventArgs args) =>
             {
                 StartActivity(typeof(Geo02Act02));
             };
 
-            abr.Click += (Object sender, EventArgs args) =>
+            btnAct03.Click += (Object sender, EventArgs args) =>
             {
                 StartActivity(typeof(Geo02Act03));
             };
 
-            Asteroids.Click += (Object sender, EventArgs args) =>
+            btnAct04.Click += (Object sender, EventArgs args) =>
             {
                 StartActivity(typeof(Geo02Act04));
             };
 
-            Bulk.Click += (Object sender, EventArgs args) =>
+            btnAct05.Click += (Object sender, EventArgs args) =>
             {
                 StartActivity(typeof(Geo02Act05));
             };
 
-            Circles.Click += (Object sender, EventArgs args) =>
+            btnAct06.Click += (Object sender, EventArgs args) =>
             {
                 StartActivity(typeof(Geo02Act06));
             };
 
-            Density.Click += (Object sender, EventArgs args) =>
+            btnAct07.Click += (Object sender, EventArgs args) =>
             {
                 StartActivity(typeof(Geo02Act07));
             };
 
-            deltas.Click += (Object sender, EventArgs args) =>
+            btnAct08.Click += (Object sender, EventArgs args) =>
             {
                 StartActivity(typeof(Geo02Act08));
             };
 
-            DoaMecmm.Click += (Object sender, EventArgs args) =>
+            btnAct09.Click += (Object sender, EventArgs args) =>
             {
                 StartActivity(typeof(Geo02Act09));
             };
 
-            DryWeight.Click += (Object sender, EventArgs args) =>
+            btnAct10.Click += (Object sender, EventArgs args) =>
             {
                 StartActivity(typeof(Geo02Act10));
             };
 
-            DuryClump.Click += (Object sender, EventArgs args) =>
+            btnAct11.Click += (Object sender, EventArgs args) =>
             {
                 StartActivity(typeof(Geo02Act11));
             };
 
-            Factor.Click += (Object sender, EventArgs args) =>
+            btnAct12.Click += (Object sender, EventArgs args) =>
             {
                 StartActivity(typeof(Geo02Act12));
             };

@@ -256,8 +256,8 @@ namespace BralaRa
             TextView txtSoilArtdialTable1 = (TextView)FindViewById(Resource.Id.txtSoilArtidalTable1);
             ToggleButton toggleButtonLoose = (ToggleButton)FindViewById(Resource.Id.toggleButtonLoose);
             ToggleButton toggleButtonDense = (ToggleButton)FindViewById(Resource.Id.toggleButtonDense);
-            TextView Geo02Act11title = (TextView)FindViewById(Resource.Id.txtTittle1Geo2_Act1);
-            Geo02Act11title.Text = Resources.GetString(Resource.String.txtSoilTables);
+            TextView Geo02Act01title = (TextView)FindViewById(Resource.Id.txtTittle1Geo2_Act1);
+            Geo02Act01title.Text = Resources.GetString(Resource.String.txtSoilTables);
             // The toggles are hidden but still take part in OnClick. Their Checked state decides
             // between the two halves of the position table: 0–7 against 8–15, and 16–25 against
             // 26–35.

@@ -42,8 +42,7 @@ namespace BralaRa
 			//Units
 			TextView tv008 = (TextView)FindViewById(Resource.Id.tv008);
 			TextView tv011 = (TextView)FindViewById(Resource.Id.tv011);
-			// The local name tv010 refers to the view with id tv00b, not tv010.
-			TextView tv010 = (TextView)FindViewById(Resource.Id.tv00b);
+			TextView tv00b = (TextView)FindViewById(Resource.Id.tv00b);
 			string edUnitsSet = ogUnits.GetString("UnitsSet", string.Empty);
 			// The checks below compare exactly with "US", "SI" and "Metric". If no unit system is
 			// saved, GetString returns the empty string and none of them match. The unit labels
@@ -52,19 +51,19 @@ namespace BralaRa
 			{
 				tv008.Text = Resources.GetString(Resource.String.ToolsFp01Text03);
 				tv011.Text = Resources.GetString(Resource.String.ToolsFp01Text01);
-				tv010.Text = Resources.GetString(Resource.String.ToolsFp01Text02);
+				tv00b.Text = Resources.GetString(Resource.String.ToolsFp01Text02);
 			}
 			if (edUnitsSet == "SI")
 			{
 				tv008.Text = Resources.GetString(Resource.String.ToolsFp01_original_2ndText03);
 				tv011.Text = Resources.GetString(Resource.String.ToolsFp01_original_2ndText01);
-				tv010.Text = Resources.GetString(Resource.String.ToolsFp01_original_2ndText02);
+				tv00b.Text = Resources.GetString(Resource.String.ToolsFp01_original_2ndText02);
 			}
 			if (edUnitsSet == "Metric")
 			{
 				tv008.Text = Resources.GetString(Resource.String.ToolsFp01_originalText03);
 				tv011.Text = Resources.GetString(Resource.String.ToolsFp01_originalText01);
-				tv010.Text = Resources.GetString(Resource.String.ToolsFp01_originalText02);
+				tv00b.Text = Resources.GetString(Resource.String.ToolsFp01_originalText02);
 			}
 
 			//Layout

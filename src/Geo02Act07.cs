@@ -160,11 +160,9 @@ namespace BralaRa
 			radio11_7.Text = Resources.GetString(Resource.String.water);
 
 			TextView answer1_7 = FindViewById<TextView>(Resource.Id.answer1_7);
-			// The local names do not follow the view ids. Here answer2_7 is bound to answer21_7,
-			// and answer3_7 is bound to inputBox2_7.
-			TextView answer2_7 = FindViewById<TextView>(Resource.Id.answer21_7);
-			TextView answer3_7 = FindViewById<TextView>(Resource.Id.inputBox2_7);
-			answer3_7.Text = Resources.GetString(Resource.String.nu);
+			TextView answer21_7 = FindViewById<TextView>(Resource.Id.answer21_7);
+			TextView inputBox2_7 = FindViewById<TextView>(Resource.Id.inputBox2_7);
+			inputBox2_7.Text = Resources.GetString(Resource.String.nu);
 			// Only the eleven visible radios get a listener. A tap on any of them reruns the whole
 			// lookup in OnClick.
 			radio1_7.SetOnClickListener(this);
@@ -237,11 +235,9 @@ namespace BralaRa
 			RadioButton radio9_7 = FindViewById<RadioButton>(Resource.Id.radio7_9);
 			RadioButton radio10_7 = FindViewById<RadioButton>(Resource.Id.radio7_10);
 			RadioButton radio11_7 = FindViewById<RadioButton>(Resource.Id.radio7_11);
-			// The names are crossed with the ids. answer11_7 uses id answer1_7 and holds the
-			// minimum. answer31_7 uses id answer11_7 and holds the average. answer21_7 holds the
-			// maximum.
-			TextView answer11_7 = FindViewById<TextView>(Resource.Id.answer1_7);
-			TextView answer31_7 = FindViewById<TextView>(Resource.Id.answer11_7);
+			// answer1_7 holds the minimum, answer21_7 the maximum and answer11_7 the average.
+			TextView answer1_7 = FindViewById<TextView>(Resource.Id.answer1_7);
+			TextView answer11_7 = FindViewById<TextView>(Resource.Id.answer11_7);
 			TextView answer21_7 = FindViewById<TextView>(Resource.Id.answer21_7);
 
 			// This is read again on every click, so switching units in settings takes effect
@@ -256,69 +252,69 @@ namespace BralaRa
 				{
 					// The US figures are the SI figures scaled by about 0.145 and rounded to two
 					// decimals. For granite, 9 becomes 1.31 and 25 becomes 3.63.
-					answer11_7.Text = "1.31";
+					answer1_7.Text = "1.31";
 					answer21_7.Text = "3.63";
-					answer31_7.Text = "2.47";
+					answer11_7.Text = "2.47";
 				}
 				if (radio2_7.Checked)
 				{
-					answer11_7.Text = "6.53";
+					answer1_7.Text = "6.53";
 					answer21_7.Text = "11.60";
-					answer31_7.Text = "9.06";
+					answer11_7.Text = "9.06";
 				}
 				if (radio3_7.Checked)
 				{
-					answer11_7.Text = "1.02";
+					answer1_7.Text = "1.02";
 					answer21_7.Text = "3.05";
-					answer31_7.Text = "2.03";
+					answer11_7.Text = "2.03";
 				}
 				if (radio4_7.Checked)
 				{
-					answer11_7.Text = "6.53";
+					answer1_7.Text = "6.53";
 					answer21_7.Text = "21.03";
-					answer31_7.Text = "13.78";
+					answer11_7.Text = "13.78";
 				}
 				if (radio5_7.Checked)
 				{
-					answer11_7.Text = "13.05";
+					answer1_7.Text = "13.05";
 					answer21_7.Text = "26.11";
-					answer31_7.Text = "19.58";
+					answer11_7.Text = "19.58";
 				}
 				if (radio6_7.Checked)
 				{
-					answer11_7.Text = "0.35";
+					answer1_7.Text = "0.35";
 					answer21_7.Text = "2.90";
-					answer31_7.Text = "1.62";
+					answer11_7.Text = "1.62";
 				}
 				if (radio7_7.Checked)
 				{
-					answer11_7.Text = "2.18";
+					answer1_7.Text = "2.18";
 					answer21_7.Text = "7.25";
-					answer31_7.Text = "4.71";
+					answer11_7.Text = "4.71";
 				}
 				if (radio8_7.Checked)
 				{
-					answer11_7.Text = "0.07";
+					answer1_7.Text = "0.07";
 					answer21_7.Text = "0.73";
-					answer31_7.Text = "0.40";
+					answer11_7.Text = "0.40";
 				}
 				if (radio9_7.Checked)
 				{
-					answer11_7.Text = "0.58";
+					answer1_7.Text = "0.58";
 					answer21_7.Text = "1.45";
-					answer31_7.Text = "1.02";
+					answer11_7.Text = "1.02";
 				}
 				if (radio10_7.Checked)
 				{
-					answer11_7.Text = "1.02";
+					answer1_7.Text = "1.02";
 					answer21_7.Text = "2.90";
-					answer31_7.Text = "1.96";
+					answer11_7.Text = "1.96";
 				}
 				if (radio11_7.Checked)
 				{
-					answer11_7.Text = "3.63";
+					answer1_7.Text = "3.63";
 					answer21_7.Text = "5.80";
-					answer31_7.Text = "4.71";
+					answer11_7.Text = "4.71";
 				}
 			}
 			// These SI values are the base table that the other two unit systems are derived from.
@@ -327,71 +323,71 @@ namespace BralaRa
 				if (radio1_7.Checked)
 				{
 					// Min 9 and max 25 give an average of (9 + 25) / 2 = 17.
-					answer11_7.Text = "9";
+					answer1_7.Text = "9";
 					answer21_7.Text = "25";
-					answer31_7.Text = "17";
+					answer11_7.Text = "17";
 				}
 				if (radio2_7.Checked)
 				{
-					answer11_7.Text = "45";
+					answer1_7.Text = "45";
 					answer21_7.Text = "80";
-					answer31_7.Text = "62.50";
+					answer11_7.Text = "62.50";
 				}
 				if (radio3_7.Checked)
 				{
-					answer11_7.Text = "7";
+					answer1_7.Text = "7";
 					answer21_7.Text = "21";
-					answer31_7.Text = "14";
+					answer11_7.Text = "14";
 				}
 				if (radio4_7.Checked)
 				{
-					answer11_7.Text = "45";
+					answer1_7.Text = "45";
 					answer21_7.Text = "145";
-					answer31_7.Text = "95";
+					answer11_7.Text = "95";
 				}
 				if (radio5_7.Checked)
 				{
-					answer11_7.Text = "90";
+					answer1_7.Text = "90";
 					answer21_7.Text = "180";
-					answer31_7.Text = "135";
+					answer11_7.Text = "135";
 				}
 				if (radio6_7.Checked)
 				{
 					// The sand minimum keeps one decimal. The average (2.4 + 20) / 2 = 11.2 is
 					// written as "11.20".
-					answer11_7.Text = "2.4";
+					answer1_7.Text = "2.4";
 					answer21_7.Text = "20";
-					answer31_7.Text = "11.20";
+					answer11_7.Text = "11.20";
 				}
 				if (radio7_7.Checked)
 				{
-					answer11_7.Text = "15";
+					answer1_7.Text = "15";
 					answer21_7.Text = "50";
-					answer31_7.Text = "32.50";
+					answer11_7.Text = "32.50";
 				}
 				if (radio8_7.Checked)
 				{
-					answer11_7.Text = "0.5";
+					answer1_7.Text = "0.5";
 					answer21_7.Text = "5";
-					answer31_7.Text = "2.75";
+					answer11_7.Text = "2.75";
 				}
 				if (radio9_7.Checked)
 				{
-					answer11_7.Text = "4";
+					answer1_7.Text = "4";
 					answer21_7.Text = "10";
-					answer31_7.Text = "7";
+					answer11_7.Text = "7";
 				}
 				if (radio10_7.Checked)
 				{
-					answer11_7.Text = "7";
+					answer1_7.Text = "7";
 					answer21_7.Text = "20";
-					answer31_7.Text = "13.50";
+					answer11_7.Text = "13.50";
 				}
 				if (radio11_7.Checked)
 				{
-					answer11_7.Text = "25";
+					answer1_7.Text = "25";
 					answer21_7.Text = "40";
-					answer31_7.Text = "32.50";
+					answer11_7.Text = "32.50";
 				}
 			}
 			// The metric figures are the SI figures times about 10.197. For granite, 9 becomes
@@ -400,73 +396,73 @@ namespace BralaRa
 			{
 				if (radio1_7.Checked)
 				{
-					answer11_7.Text = "91.77";
+					answer1_7.Text = "91.77";
 					answer21_7.Text = "254.93";
 					// The metric average is scaled from the SI average, not taken as a new
 					// midpoint. For granite, 17 × 10.197 gives 173.35.
-					answer31_7.Text = "173.35";
+					answer11_7.Text = "173.35";
 				}
 				if (radio2_7.Checked)
 				{
-					answer11_7.Text = "458.87";
+					answer1_7.Text = "458.87";
 					answer21_7.Text = "815.78";
-					answer31_7.Text = "637.33";
+					answer11_7.Text = "637.33";
 				}
 				if (radio3_7.Checked)
 				{
-					answer11_7.Text = "71.38";
+					answer1_7.Text = "71.38";
 					answer21_7.Text = "214.14";
-					answer31_7.Text = "142.76";
+					answer11_7.Text = "142.76";
 				}
 				if (radio4_7.Checked)
 				{
-					answer11_7.Text = "458.87";
+					answer1_7.Text = "458.87";
 					// Limestone's maximum is 145 × 10.197 = 1478.59. This is the widest value in
 					// the table, so the text field has to fit seven characters.
 					answer21_7.Text = "1478.59";
-					answer31_7.Text = "968.73";
+					answer11_7.Text = "968.73";
 				}
 				if (radio5_7.Checked)
 				{
-					answer11_7.Text = "917.75";
+					answer1_7.Text = "917.75";
 					answer21_7.Text = "1835.50";
-					answer31_7.Text = "1376.62";
+					answer11_7.Text = "1376.62";
 				}
 				if (radio6_7.Checked)
 				{
-					answer11_7.Text = "24.47";
+					answer1_7.Text = "24.47";
 					answer21_7.Text = "203.94";
-					answer31_7.Text = "114.21";
+					answer11_7.Text = "114.21";
 				}
 				if (radio7_7.Checked)
 				{
-					answer11_7.Text = "152.96";
+					answer1_7.Text = "152.96";
 					answer21_7.Text = "509.86";
-					answer31_7.Text = "331.41";
+					answer11_7.Text = "331.41";
 				}
 				if (radio8_7.Checked)
 				{
-					answer11_7.Text = "5.10";
+					answer1_7.Text = "5.10";
 					answer21_7.Text = "50.99";
-					answer31_7.Text = "28.04";
+					answer11_7.Text = "28.04";
 				}
 				if (radio9_7.Checked)
 				{
-					answer11_7.Text = "40.79";
+					answer1_7.Text = "40.79";
 					answer21_7.Text = "101.97";
-					answer31_7.Text = "71.38";
+					answer11_7.Text = "71.38";
 				}
 				if (radio10_7.Checked)
 				{
-					answer11_7.Text = "71.38";
+					answer1_7.Text = "71.38";
 					answer21_7.Text = "203.94";
-					answer31_7.Text = "137.66";
+					answer11_7.Text = "137.66";
 				}
 				if (radio11_7.Checked)
 				{
-					answer11_7.Text = "254.93";
+					answer1_7.Text = "254.93";
 					answer21_7.Text = "407.89";
-					answer31_7.Text = "331.41";
+					answer11_7.Text = "331.41";
 				}
 			}
 		}

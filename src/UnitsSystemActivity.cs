@@ -74,15 +74,15 @@ namespace BralaRa
 
             // Indicator views by position: 0 is US, 1 is SI, 2 is Metric. This order must match
             // the AddTab order above.
-            var tabsBeam = tabsHost.TabWidget.GetChildAt(0);
-            var modelingBeam = tabsHost.TabWidget.GetChildAt(1);
-            var loadingBeam1 = tabsHost.TabWidget.GetChildAt(2);
+            var tabUS = tabsHost.TabWidget.GetChildAt(0);
+            var tabSI = tabsHost.TabWidget.GetChildAt(1);
+            var tabMetric = tabsHost.TabWidget.GetChildAt(2);
 
             // Restores the saved choice. Switching tabs triggers HandleTabChangedTheory, which
             // writes the full factor set.
             if (UnitsSet == "US")
             {
-                tabsBeam.PerformClick();
+                tabUS.PerformClick();
                 tabsHost.TabWidget.SetCurrentTab(0);
 
                 ISharedPreferencesEditor editorD = UnitsPreferences.Edit();
@@ -92,7 +92,7 @@ namespace BralaRa
             }
             if (UnitsSet == "SI")
             {
-                modelingBeam.PerformClick();
+                tabSI.PerformClick();
                 tabsHost.TabWidget.SetCurrentTab(1);
 
                 ISharedPreferencesEditor editorD = UnitsPreferences.Edit();
@@ -101,7 +101,7 @@ namespace BralaRa
             }
             if (UnitsSet == "Metric")
             {
-                loadingBeam1.PerformClick();
+                tabMetric.PerformClick();
                 tabsHost.TabWidget.SetCurrentTab(2);
 
                 ISharedPreferencesEditor editorD = UnitsPreferences.Edit();
