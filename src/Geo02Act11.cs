@@ -85,27 +85,27 @@ namespace BralaRa {
 			int[] data = new int[numItems];
 			for (int i = 0; i < data.Length; i++) 
 				data[i] = i;
-			string soilDetails = "";
+			string id = "";
 			string soil = "";
-			string soil1 = "";
-			string soil2 = "";
-			string soil3 = "";
-			string soil4 = "";
-			string soil5 = "";
-			string soil6 = "";
-			string soil7 = "";
-			string soil8 = "";
-			string soil9 = "";
-			string soil10 = "";
-			string soil11 = "";
-			string soil12 = "";
-			string soil13 = "";
-			string soil14 = "";
-			string soil15 = "";
-			string soil16 = "";
-			string soil17 = "";
-			string soil18 = "";
-			string soil19 = "";
+			string type = "";
+			string poisson = "";
+			string unitWeightUS = "";
+			string unitWeightSI = "";
+			string unitWeightM = "";
+			string defModMinUS = "";
+			string defModMaxUS = "";
+			string defModMinSI = "";
+			string defModMaxSI = "";
+			string defModMinM = "";
+			string defModMaxM = "";
+			string cohesionMinUS = "";
+			string cohesionMaxUS = "";
+			string cohesionMinSI = "";
+			string cohesionMaxSI = "";
+			string cohesionMinM = "";
+			string cohesionMaxM = "";
+			string phiMin = "";
+			string phiMax = "";
 			// The row is picked by position in the unfiltered query result, not by id, so the row
 			// order of SOILTABLE1 must match the positions OnClick writes (0 to 35). With no saved
 			// value this falls back to the first row.
@@ -117,39 +117,35 @@ namespace BralaRa {
 			dataHelper.OpenDataBase ();
 			if (c != null)
 				if (c.MoveToPosition (currentPos)) {
-					soilDetails = c.GetString (0);
+					id = c.GetString (0);
 					soil = c.GetString (1);
-					soil1 = c.GetString (2);
-					soil2 = c.GetString (3);
-					soil3 = c.GetString (4);
-					soil4 = c.GetString (5);
-					soil5 = c.GetString (6);
-					soil6 = c.GetString (7);
-					soil7 = c.GetString (8);
-					soil8 = c.GetString (9);
-					soil9 = c.GetString (10);
-					soil10 = c.GetString (11);
-					soil11 = c.GetString (12);
-					// soil18 and soil19 take PhiMin and PhiMax (indexes 13 and 14), while soil12
-					// to soil17 take the cohesion columns that follow, so the numeric suffixes do
-					// not follow column order.
-					soil18 = c.GetString (13);
-					soil19 = c.GetString (14);
-					soil12 = c.GetString (15);
-					soil13 = c.GetString (16);
-					soil14 = c.GetString (17);
-					soil15 = c.GetString (18);
-					soil16 = c.GetString (19);
-					soil17 = c.GetString (20);
+					type = c.GetString (2);
+					poisson = c.GetString (3);
+					unitWeightUS = c.GetString (4);
+					unitWeightSI = c.GetString (5);
+					unitWeightM = c.GetString (6);
+					defModMinUS = c.GetString (7);
+					defModMaxUS = c.GetString (8);
+					defModMinSI = c.GetString (9);
+					defModMaxSI = c.GetString (10);
+					defModMinM = c.GetString (11);
+					defModMaxM = c.GetString (12);
+					phiMin = c.GetString (13);
+					phiMax = c.GetString (14);
+					cohesionMinUS = c.GetString (15);
+					cohesionMaxUS = c.GetString (16);
+					cohesionMinSI = c.GetString (17);
+					cohesionMaxSI = c.GetString (18);
+					cohesionMinM = c.GetString (19);
+					cohesionMaxM = c.GetString (20);
 					// Each unit branch shows one unit weight column in both soil text views and
 					// hides the secondary views, so the same column appears twice and the other
 					// unit systems are not shown.
 					if (eUnits == "US") {
 						textViewMinWeight.Text = "Min (" + Resources.GetString(Resource.String.mineral) + ")";
 						textViewMinDef.Text = "Min (" + Resources.GetString(Resource.String.mineral) + ")";
-						// soil3 is column 4, UnitWeight_US.
-						textViewSoil.Text = soil3;
-						textViewSoilSI.Text = soil3;
+						textViewSoil.Text = unitWeightUS;
+						textViewSoilSI.Text = unitWeightUS;
 						textViewSoilDefaultUnits.Visibility = ViewStates.Gone;
 						textViewSoilDefaultUnitsSI.Visibility = ViewStates.Gone;
 						textViewMinWeightSI.Visibility = ViewStates.Gone;
@@ -159,9 +155,8 @@ namespace BralaRa {
 					if (eUnits == "SI") {
 						textViewMinWeight.Text = "Min (" + Resources.GetString (Resource.String.mineralSI) + ")";
 						textViewMinDef.Text = "Min (" + Resources.GetString (Resource.String.mineralSI) + ")";
-						// soil4 is column 5, UnitWeight_SI.
-						textViewSoil.Text = soil4;
-						textViewSoilSI.Text = soil4;
+						textViewSoil.Text = unitWeightSI;
+						textViewSoilSI.Text = unitWeightSI;
 						textViewSoilDefaultUnits.Visibility = ViewStates.Gone;
 						textViewSoilDefaultUnitsSI.Visibility = ViewStates.Gone;
 						textViewMinWeightSI.Visibility = ViewStates.Gone;
@@ -171,9 +166,8 @@ namespace BralaRa {
 					if (eUnits == "Metric") {
 						textViewMinWeight.Text = "Min (" + Resources.GetString (Resource.String.mineralM) + ")";
 						textViewMinDef.Text = "Min (" + Resources.GetString (Resource.String.mineralM) + ")";
-						// soil5 is column 6, UnitWeight_M.
-						textViewSoil.Text = soil5;
-						textViewSoilSI.Text = soil5;
+						textViewSoil.Text = unitWeightM;
+						textViewSoilSI.Text = unitWeightM;
 						textViewSoilDefaultUnits.Visibility = ViewStates.Gone;
 						textViewSoilDefaultUnitsSI.Visibility = ViewStates.Gone;
 						textViewMinWeightSI.Visibility = ViewStates.Gone;
@@ -320,101 +314,101 @@ namespace BralaRa {
 			// Clay and silt rows 0 to 7 are chosen when toggleButtonUS is checked, rows 8 to 15
 			// when it is not. For example clay with medium and US unchecked gives 8 + 2 = 10.
 			if (radioClay.Checked && radioHigh.Checked  && toggleButtonUS.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
+				var editor = sp_quantities.Edit();
 				// Apply updates the in-memory preferences at once and writes to disk later, so the
 				// SoilTable1 call that follows already reads the new position.
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 0);
-				currentSoilTable1Pos.Apply ();
+				editor.PutInt ("SoilTable1Pos", 0);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioClay.Checked && radioLow.Checked  && toggleButtonUS.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 1);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 1);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioClay.Checked && radioMedium.Checked  && toggleButtonUS.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 2);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 2);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioClay.Checked && radioSoft.Checked  && toggleButtonUS.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 3);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 3);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioSilt.Checked && radioHigh.Checked  && toggleButtonUS.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 4);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 4);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioSilt.Checked && radioLow.Checked  && toggleButtonUS.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 5);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 5);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioSilt.Checked && radioMedium.Checked  && toggleButtonUS.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 6);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 6);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioSilt.Checked && radioSoft.Checked  && toggleButtonUS.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 7);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 7);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioClay.Checked && radioHigh.Checked  && !toggleButtonUS.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 8);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 8);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioClay.Checked && radioLow.Checked  && !toggleButtonUS.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 9);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 9);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioClay.Checked && radioMedium.Checked  && !toggleButtonUS.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 10);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 10);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioClay.Checked && radioSoft.Checked  && !toggleButtonUS.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 11);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 11);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioSilt.Checked && radioHigh.Checked  && !toggleButtonUS.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 12);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 12);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioSilt.Checked && radioLow.Checked  && !toggleButtonUS.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 13);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 13);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioSilt.Checked && radioMedium.Checked  && !toggleButtonUS.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 14);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 14);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioSilt.Checked && radioSoft.Checked  && !toggleButtonUS.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 15);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 15);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			// Gravel and sand depend on toggleButtonSI instead of toggleButtonUS: rows 16 to 25
@@ -422,126 +416,126 @@ namespace BralaRa {
 			// first five and sand the next five, in the order dense, loose, medium, fine, hard;
 			// sand with fine and SI unchecked gives 26 + 5 + 3 = 34.
 			if (radioGravel.Checked && radioDensegrain.Checked && toggleButtonSI.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 16);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 16);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioGravel.Checked && radioLoosegrain.Checked  && toggleButtonSI.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 17);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 17);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioGravel.Checked && radioMediumgrain.Checked  && toggleButtonSI.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 18);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 18);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioGravel.Checked && radioFine.Checked  && toggleButtonSI.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 19);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 19);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioGravel.Checked && radioHard.Checked && toggleButtonSI.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 20);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 20);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioSand.Checked && radioDensegrain.Checked  && toggleButtonSI.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 21);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 21);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioSand.Checked && radioLoosegrain.Checked  && toggleButtonSI.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 22);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 22);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioSand.Checked && radioMediumgrain.Checked  && toggleButtonSI.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 23);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 23);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioSand.Checked && radioFine.Checked  && toggleButtonSI.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 24);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 24);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioSand.Checked && radioHard.Checked  && toggleButtonSI.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 25);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 25);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			// These conditions are checked independently, not as else-if, so if more than one
 			// matches, each writes its position and redraws and the last match is what remains on
 			// screen.
 			if (radioGravel.Checked && radioDensegrain.Checked && !toggleButtonSI.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 26);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 26);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioGravel.Checked && radioLoosegrain.Checked  && !toggleButtonSI.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 27);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 27);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioGravel.Checked && radioMediumgrain.Checked  && !toggleButtonSI.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 28);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 28);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioGravel.Checked && radioFine.Checked  && !toggleButtonSI.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 29);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 29);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioGravel.Checked && radioHard.Checked && !toggleButtonSI.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 30);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 30);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioSand.Checked && radioDensegrain.Checked  && !toggleButtonSI.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 31);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 31);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioSand.Checked && radioLoosegrain.Checked  && !toggleButtonSI.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 32);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 32);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioSand.Checked && radioMediumgrain.Checked  && !toggleButtonSI.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 33);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 33);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioSand.Checked && radioFine.Checked  && !toggleButtonSI.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 34);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 34);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 			if (radioSand.Checked && radioHard.Checked  && !toggleButtonSI.Checked) {
-				var currentSoilTable1Pos = sp_quantities.Edit();
-				currentSoilTable1Pos.PutInt ("SoilTable1Pos", 35);
-				currentSoilTable1Pos.Apply ();
+				var editor = sp_quantities.Edit();
+				editor.PutInt ("SoilTable1Pos", 35);
+				editor.Apply ();
 				SoilTable1 ();
 			}
 
