@@ -366,63 +366,63 @@ namespace BralaRa
             {
                 // Apply updates the in-memory preferences at once and writes to disk later.
                 // SoilTable1, called right after, therefore already reads the new position.
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 0);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 0);
+                editor.Apply();
                 // Each matching branch reloads the table. If more than one condition holds, the
                 // last matching branch decides what is shown.
                 SoilTable1();
             }
             if (radioClay.Checked && radioSpoorlySU.Checked && maximumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 1);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 1);
+                editor.Apply();
                 SoilTable1();
             }
 
             if (radioClay.Checked && radioSsilty.Checked && maximumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 2);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 2);
+                editor.Apply();
                 SoilTable1();
             }
             if (radioClay.Checked && radioSclay.Checked && maximumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 3);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 3);
+                editor.Apply();
                 SoilTable1();
             }
             if (radioSilt.Checked && radioSwellSP.Checked && maximumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 4);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 4);
+                editor.Apply();
                 SoilTable1();
             }
             if (radioSilt.Checked && radioSpoorlySU.Checked && maximumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 5);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 5);
+                editor.Apply();
                 SoilTable1();
 
             }
             if (radioSilt.Checked && radioSsilty.Checked && maximumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 6);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 6);
+                editor.Apply();
                 SoilTable1();
 
             }
             if (radioSilt.Checked && radioSclay.Checked && maximumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 7);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 7);
+                editor.Apply();
                 SoilTable1();
 
             }
@@ -430,16 +430,16 @@ namespace BralaRa
             // with SwellSP gives 4 + 8 = 12.
             if (radioClay.Checked && radioSwellSP.Checked && !maximumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 8);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 8);
+                editor.Apply();
                 SoilTable1();
             }
             if (radioClay.Checked && radioSpoorlySU.Checked && !maximumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 9);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 9);
+                editor.Apply();
                 SoilTable1();
 
 
@@ -447,54 +447,54 @@ namespace BralaRa
 
             if (radioClay.Checked && radioSsilty.Checked && !maximumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 10);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 10);
+                editor.Apply();
                 SoilTable1();
 
 
             }
             if (radioClay.Checked && radioSclay.Checked && !maximumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 11);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 11);
+                editor.Apply();
                 SoilTable1();
 
 
             }
             if (radioSilt.Checked && radioSwellSP.Checked && !maximumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 12);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 12);
+                editor.Apply();
                 SoilTable1();
 
 
             }
             if (radioSilt.Checked && radioSpoorlySU.Checked && !maximumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 13);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 13);
+                editor.Apply();
                 SoilTable1();
 
 
             }
             if (radioSilt.Checked && radioSsilty.Checked && !maximumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 14);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 14);
+                editor.Apply();
                 SoilTable1();
 
 
             }
             if (radioSilt.Checked && radioSclay.Checked && !maximumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 15);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 15);
+                editor.Apply();
                 SoilTable1();
 
 
@@ -504,88 +504,88 @@ namespace BralaRa
             // Gclay.
             if (radioGravel.Checked && radioPLandSl.Checked && minimumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 16);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 16);
+                editor.Apply();
                 SoilTable1();
 
             }
             if (radioGravel.Checked && radioGwellLGp.Checked && minimumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 17);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 17);
+                editor.Apply();
                 SoilTable1();
 
             }
             if (radioGravel.Checked && radioGpoorGmu.Checked && minimumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 18);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 18);
+                editor.Apply();
                 SoilTable1();
 
 
             }
             if (radioGravel.Checked && radioGsilty.Checked && minimumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 19);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 19);
+                editor.Apply();
                 SoilTable1();
 
 
             }
             if (radioGravel.Checked && radioGclay.Checked && minimumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 20);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 20);
+                editor.Apply();
                 SoilTable1();
 
 
             }
             if (radioSand.Checked && radioPLandSl.Checked && minimumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 21);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 21);
+                editor.Apply();
                 SoilTable1();
 
 
             }
             if (radioSand.Checked && radioGwellLGp.Checked && minimumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 22);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 22);
+                editor.Apply();
                 SoilTable1();
 
 
             }
             if (radioSand.Checked && radioGpoorGmu.Checked && minimumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 23);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 23);
+                editor.Apply();
                 SoilTable1();
 
 
             }
             if (radioSand.Checked && radioGsilty.Checked && minimumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 24);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 24);
+                editor.Apply();
                 SoilTable1();
 
 
             }
             if (radioSand.Checked && radioGclay.Checked && minimumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 25);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 25);
+                editor.Apply();
                 SoilTable1();
 
 
@@ -594,89 +594,89 @@ namespace BralaRa
             // Example: Sand with Gclay gives 25 + 10 = 35, the last row.
             if (radioGravel.Checked && radioPLandSl.Checked && !minimumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 26);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 26);
+                editor.Apply();
                 SoilTable1();
 
 
             }
             if (radioGravel.Checked && radioGwellLGp.Checked && !minimumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 27);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 27);
+                editor.Apply();
                 SoilTable1();
 
 
             }
             if (radioGravel.Checked && radioGpoorGmu.Checked && !minimumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 28);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 28);
+                editor.Apply();
                 SoilTable1();
 
             }
             if (radioGravel.Checked && radioGsilty.Checked && !minimumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 29);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 29);
+                editor.Apply();
                 SoilTable1();
 
 
             }
             if (radioGravel.Checked && radioGclay.Checked && !minimumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 30);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 30);
+                editor.Apply();
                 SoilTable1();
 
 
             }
             if (radioSand.Checked && radioPLandSl.Checked && !minimumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 31);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 31);
+                editor.Apply();
                 SoilTable1();
 
 
             }
             if (radioSand.Checked && radioGwellLGp.Checked && !minimumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 32);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 32);
+                editor.Apply();
                 SoilTable1();
 
 
             }
             if (radioSand.Checked && radioGpoorGmu.Checked && !minimumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 33);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 33);
+                editor.Apply();
                 SoilTable1();
 
 
             }
             if (radioSand.Checked && radioGsilty.Checked && !minimumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 34);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 34);
+                editor.Apply();
                 SoilTable1();
 
 
             }
             if (radioSand.Checked && radioGclay.Checked && !minimumToggleBtn.Checked)
             {
-                ISharedPreferencesEditor editorGe2Act4 = preferences.Edit();
-                editorGe2Act4.PutInt("SoilTable1Pos", 35);
-                editorGe2Act4.Apply();
+                ISharedPreferencesEditor editor = preferences.Edit();
+                editor.PutInt("SoilTable1Pos", 35);
+                editor.Apply();
                 SoilTable1();
 
 
