@@ -645,7 +645,7 @@ namespace BralaRa
             string ppq = okky.GetString("okky2", string.Empty);
 
 
-            // The banner is paused and resumed with the activity; the null check guards against a
+            // The banner is resumed with the activity; the null check guards against a
             // resume when no banner was found.
             if (adViewGe02_1 != null)
             {

@@ -181,7 +181,7 @@ namespace BralaRa
             }
         }
 
-        // Geo02Act1 Activity
+        // Geo02Act10 Activity
 
         protected AdView adViewGe02_1;
         public InterstitialAd interstitialAd;
