@@ -186,7 +186,7 @@ namespace BralaRa
 		protected override void OnResume()
 		{
 			base.OnResume();
-			ISharedPreferences prefs = Android.App.Application.Context.GetSharedPreferences("progress", FileCreationMode.Private);
+			ISharedPreferences prefs = Application.Context.GetSharedPreferences("progress", FileCreationMode.Private);
 			string NewKey2 = prefs.GetString("okky2", string.Empty);
 			if (adViewGe02_2 != null)
 			{
